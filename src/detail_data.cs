@@ -1115,7 +1115,7 @@ namespace datalogger
 					// lines.
 					PdfContentByte over = PDFwriter.DirectContent;
                     over.SetLineWidth(Convert.ToSingle(0.5));
-                    over.SetColorStroke(iTextSharp.text.Color.BLACK);
+                    over.SetColorStroke(iTextSharp.text.BaseColor.Black);
                     over.MoveTo(53, 704);
                     over.LineTo(543, 704);
                     over.MoveTo(53, 637);
@@ -1141,7 +1141,7 @@ namespace datalogger
                 
                         cb.BeginText();
                         cb.SetFontAndSize(bf, 18);
-                        cb.SetColorFill(iTextSharp.text.Color.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                         cb.SetTextMatrix(53, 772);
                         cb.ShowText(pdf_cn_en_data_report[main_form.detail_data_index]);
                         cb.SetFontAndSize(bf, 9);
@@ -1155,11 +1155,11 @@ namespace datalogger
                         cb.SetTextMatrix(53, 730);
                      
 
-                        cb.SetColorFill(iTextSharp.text.Color.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                         cb.ShowText(new_all.time_zone+" [YY/MM/DD HH:MM:SS]");
                         cb.SetTextMatrix(53, 707);
                         cb.SetFontAndSize(bf, 11);
-                        cb.SetColorFill(iTextSharp.text.Color.BLACK);                      
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);                      
                         cb.ShowText(pdf_cn_en_config_msg[main_form.detail_data_index]);
                         cb.SetTextMatrix(53, 693);
                         cb.SetFontAndSize(bf, 9);
@@ -1267,7 +1267,7 @@ namespace datalogger
                                 {
                                     // RGB (0, 200, 18) is the event colour throughout: this list,
                                     // the chart markers and the table rows.
-                                    cb.SetRGBColorFill(0, 200, 18);
+                                    cb.SetRgbColorFill(0, 200, 18);
                                     for (int i = 0; i < new_all.mark_nums; i++)
                                     {
                                         switch (i)                                       
@@ -1301,7 +1301,7 @@ namespace datalogger
                                     }
                                 }
                            
-						cb.SetColorFill(iTextSharp.text.Color.BLACK);
+						cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 						cb.SetFontAndSize(bf, 11);
 						cb.SetTextMatrix(53, 496);
 						cb.ShowText(pdf_cn_en_alarm[main_form.detail_data_index]);
@@ -1451,7 +1451,7 @@ namespace datalogger
 							}
 						}
 					
-						cb.SetColorFill(iTextSharp.text.Color.BLACK);
+						cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 						cb.SetFontAndSize(bf, 11);
 						cb.SetTextMatrix(53, 415);
 						cb.ShowText(pdf_cn_en_trip_info[main_form.detail_data_index]);
@@ -1523,7 +1523,7 @@ namespace datalogger
 						cb.SetTextMatrix(500, 60);
 						cb.ShowText(pdf_cn_en_date_time[main_form.detail_data_index]);
 						cb.EndText();
-						cb.SetColorStroke(iTextSharp.text.Color.BLACK);
+						cb.SetColorStroke(iTextSharp.text.BaseColor.Black);
 						cb.SetLineWidth(Convert.ToSingle(0.5));
 						// Chart box: x 80–540 and y 100–320 (460 × 220). The grid below splits it
 						// into 10 columns of 46 and 20 rows of 11, and axis labels fall on every
@@ -1532,7 +1532,7 @@ namespace datalogger
 						cb.Stroke();
 					
 
-						cb.SetColorStroke(iTextSharp.text.Color.LIGHT_GRAY);
+						cb.SetColorStroke(iTextSharp.text.BaseColor.LightGray);
 						cb.SetLineWidth(0.4f);
 						cb.SetLineDash(3, 3, 0);
 						for (int i = 1; i < 10; i += 1)
@@ -1627,11 +1627,11 @@ namespace datalogger
 						// temperature-only layout draws temperature in blue.
 						if (hum_flag == 1)
 						{
-							cb.SetColorStroke(iTextSharp.text.Color.RED);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 						}
 						else
 						{
-							cb.SetColorStroke(iTextSharp.text.Color.BLUE);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Blue);
 						}
 						cb.SetLineDash(3, 0, 0);
 						// y = 100 + (value - bottom) × 220 / span. Example: bottom 0, span 20 and
@@ -1675,7 +1675,7 @@ namespace datalogger
 							// Humidity uses the fixed 0–100 scale, y = 100 + hum × 220 / 100, so
 							// 50 % gives y 210.
 							temp_y = 100 + (list_middle[0].hum - 0) * 220 / (100);
-							cb.SetColorStroke(iTextSharp.text.Color.BLUE);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Blue);
 							cb.MoveTo((float)temp_x, (float)temp_y);
 							for (int i = 0; i < list_middle.Count; i++)
 							{
@@ -1691,7 +1691,7 @@ namespace datalogger
                     //画标记的线
                      
                     cb.SetLineWidth(Convert.ToSingle(0.2));
-					cb.SetRGBColorStroke(0, 200, 18);
+					cb.SetRgbColorStroke(0, 200, 18);
                     for (int k_r = 0; k_r < mark_n; k_r++)
                     {
                         cb.MoveTo((float)mark_x[k_r], 100.5f);
@@ -1703,7 +1703,7 @@ namespace datalogger
                     cb.Stroke();
 
                     cb.BeginText();
-                    cb.SetRGBColorFill(0, 200, 18); 
+                    cb.SetRgbColorFill(0, 200, 18); 
                     cb.SetFontAndSize(bf, 7);
                     for (int k_r= 0; k_r < mark_n; k_r++)
                     {
@@ -1719,7 +1719,7 @@ namespace datalogger
 							cb.SetLineWidth(Convert.ToSingle(1));
 							cb.SetLineDash(4, 3, 0);
 							double temp = (new_all.th_temp_alarm_rang_high - min_temp_scale) * 220 / y_dot_interval;
-							cb.SetColorStroke(iTextSharp.text.Color.RED);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 							cb.MoveTo(80, (float)(100 + temp));
 							cb.LineTo(540, (float)(100 + temp));
 							// Legend swatch at y 343 in the humidity layout, so the humidity
@@ -1737,7 +1737,7 @@ namespace datalogger
 							cb.Stroke();
 							cb.BeginText();
 							cb.SetFontAndSize(bf, 7);
-							cb.SetColorFill(iTextSharp.text.Color.RED);
+							cb.SetColorFill(iTextSharp.text.BaseColor.Red);
 							if (hum_flag == 1)
 							{
 								cb.SetTextMatrix(455, 341);
@@ -1755,11 +1755,11 @@ namespace datalogger
 
 							if (hum_flag == 1)
 							{
-								cb.SetColorStroke(iTextSharp.text.Color.RED);
+								cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 							}
 							else
 							{
-								cb.SetColorStroke(iTextSharp.text.Color.BLUE);
+								cb.SetColorStroke(iTextSharp.text.BaseColor.Blue);
 							}
 							cb.MoveTo(80, (float)(100 + temp));
 							cb.LineTo(540, (float)(100 + temp));
@@ -1778,19 +1778,19 @@ namespace datalogger
 							cb.SetFontAndSize(bf, 7);
 							if (hum_flag == 1)
 							{
-								cb.SetColorFill(iTextSharp.text.Color.RED);
+								cb.SetColorFill(iTextSharp.text.BaseColor.Red);
 								cb.SetTextMatrix(509, 341);
 							}
 							else
 							{
-								cb.SetColorFill(iTextSharp.text.Color.BLUE);
+								cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
 								cb.SetTextMatrix(509, 331);
 							}
 							cb.ShowText("[" + new_all.th_temp_alarm_rang_low + new_all.temp_unit_c_f + "]");
 							cb.EndText();
 							cb.SetLineWidth(Convert.ToSingle(0.5));
 							cb.SetLineDash(3, 0, 0);
-							cb.SetColorStroke(iTextSharp.text.Color.BLACK);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Black);
 							// Status badge at the top right: a red cross with "ALARM" or a green
 							// tick with "OK". The thick white stroke clears a band across the
 							// symbol for the word. The badge is drawn only when an alarm range is
@@ -1805,7 +1805,7 @@ namespace datalogger
 								{
 									cb.SetLineWidth(Convert.ToSingle(4));
 									cb.SetLineDash(3, 0, 0);
-									cb.SetColorStroke(iTextSharp.text.Color.RED);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 
 									cb.MoveTo(475, 758);
 									cb.LineTo(503, 786);
@@ -1815,14 +1815,14 @@ namespace datalogger
 
 									cb.Stroke();
 									cb.SetLineWidth(Convert.ToSingle(9));
-									cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 									cb.MoveTo(473, 772);
 									cb.LineTo(508, 772);
 									cb.Stroke();
 
 									cb.BeginText();
 									cb.SetFontAndSize(bf, 8);
-									cb.SetColorFill(iTextSharp.text.Color.RED);
+									cb.SetColorFill(iTextSharp.text.BaseColor.Red);
 									cb.SetTextMatrix(479, 769);
 									cb.ShowText("ALARM");
 									cb.EndText();
@@ -1831,14 +1831,14 @@ namespace datalogger
 								{
 									cb.SetLineWidth(Convert.ToSingle(4));
 									cb.SetLineDash(3, 0, 0);
-									cb.SetRGBColorStroke(0, 200, 18);
+									cb.SetRgbColorStroke(0, 200, 18);
 
 									cb.MoveTo(472, 775);
 									cb.LineTo(485, 760);
 									cb.LineTo(503, 788);
 									cb.Stroke();
 									cb.SetLineWidth(Convert.ToSingle(9));
-									cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 									cb.MoveTo(473, 768);
 									cb.LineTo(508, 768);
 									cb.Stroke();
@@ -1847,7 +1847,7 @@ namespace datalogger
 									cb.SetFontAndSize(bf, 8);
 
 
-									cb.SetRGBColorFill(0, 200, 18);
+									cb.SetRgbColorFill(0, 200, 18);
 									cb.SetTextMatrix(481, 765);
 									cb.ShowText("OK");
 									cb.EndText();
@@ -1859,7 +1859,7 @@ namespace datalogger
 								{
 									cb.SetLineWidth(Convert.ToSingle(4));
 									cb.SetLineDash(3, 0, 0);
-									cb.SetColorStroke(iTextSharp.text.Color.RED);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 
 									cb.MoveTo(475, 758);
 									cb.LineTo(503, 786);
@@ -1869,14 +1869,14 @@ namespace datalogger
 
 									cb.Stroke();
 									cb.SetLineWidth(Convert.ToSingle(9));
-									cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 									cb.MoveTo(473, 772);
 									cb.LineTo(508, 772);
 									cb.Stroke();
 
 									cb.BeginText();
 									cb.SetFontAndSize(bf, 8);
-									cb.SetColorFill(iTextSharp.text.Color.RED);
+									cb.SetColorFill(iTextSharp.text.BaseColor.Red);
 									cb.SetTextMatrix(479, 769);
 									cb.ShowText("ALARM");
 									cb.EndText();
@@ -1885,21 +1885,21 @@ namespace datalogger
 								{
 									cb.SetLineWidth(Convert.ToSingle(4));
 									cb.SetLineDash(3, 0, 0);
-									cb.SetRGBColorStroke(0, 200, 18);
+									cb.SetRgbColorStroke(0, 200, 18);
 
 									cb.MoveTo(472, 775);
 									cb.LineTo(485, 760);
 									cb.LineTo(503, 788);
 									cb.Stroke();
 									cb.SetLineWidth(Convert.ToSingle(9));
-									cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+									cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 									cb.MoveTo(473, 768);
 									cb.LineTo(508, 768);
 									cb.Stroke();
 
 									cb.BeginText();
 									cb.SetFontAndSize(bf, 8);
-									cb.SetRGBColorFill(0, 200, 18);
+									cb.SetRgbColorFill(0, 200, 18);
 									cb.SetTextMatrix(481, 765);
 									cb.ShowText("OK");
 									cb.EndText();
@@ -1919,7 +1919,7 @@ namespace datalogger
 							cb.SetLineWidth(Convert.ToSingle(1));
 							cb.SetLineDash(4, 3, 0);
 							double temp = (new_all.th_hum_alarm_rang_high - 0) * 220 / 100;
-							cb.SetColorStroke(iTextSharp.text.Color.BLUE);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Blue);
 							cb.MoveTo(80, (float)(100 + temp));
 							cb.LineTo(540, (float)(100 + temp));
 							cb.MoveTo(435, 333);
@@ -1928,13 +1928,13 @@ namespace datalogger
 							cb.BeginText();
 							cb.SetFontAndSize(bf, 7);
 
-							cb.SetColorFill(iTextSharp.text.Color.BLUE);
+							cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
 							cb.SetTextMatrix(455, 331);
 							cb.ShowText("[" + new_all.th_hum_alarm_rang_high + "%]");
 							cb.EndText();
 
 							temp = (new_all.th_hum_alarm_rang_low - 0) * 220 / 100;
-							cb.SetColorStroke(iTextSharp.text.Color.BLUE);		
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Blue);		
 							cb.MoveTo(80, (float)(100 + temp));
 							cb.LineTo(540, (float)(100 + temp));
 							cb.MoveTo(490, 333);
@@ -1942,21 +1942,21 @@ namespace datalogger
 							cb.Stroke();
 							cb.BeginText();
 							cb.SetFontAndSize(bf, 7);
-							cb.SetColorFill(iTextSharp.text.Color.BLUE);
+							cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
 							cb.SetTextMatrix(509, 331);
 							cb.ShowText("[" + new_all.th_hum_alarm_rang_low + "%]");
 							cb.EndText();
 
 							cb.SetLineWidth(Convert.ToSingle(0.5));
 							cb.SetLineDash(3, 0, 0);
-							cb.SetColorStroke(iTextSharp.text.Color.BLACK);
+							cb.SetColorStroke(iTextSharp.text.BaseColor.Black);
 							cb.Rectangle(469, 752, 40, 40);
 							cb.Stroke();
 							if (new_all.th_temp_alarm_status == "ALARM" || new_all.th_hum_alarm_status == "ALARM")
 							{
 								cb.SetLineWidth(Convert.ToSingle(4));
 								cb.SetLineDash(3, 0, 0);
-								cb.SetColorStroke(iTextSharp.text.Color.RED);
+								cb.SetColorStroke(iTextSharp.text.BaseColor.Red);
 
 								cb.MoveTo(475, 758);
 								cb.LineTo(503, 786);
@@ -1966,14 +1966,14 @@ namespace datalogger
 
 								cb.Stroke();
 								cb.SetLineWidth(Convert.ToSingle(9));
-								cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+								cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 								cb.MoveTo(473, 772);
 								cb.LineTo(508, 772);
 								cb.Stroke();
 
 								cb.BeginText();
 								cb.SetFontAndSize(bf, 8);
-								cb.SetColorFill(iTextSharp.text.Color.RED);
+								cb.SetColorFill(iTextSharp.text.BaseColor.Red);
 								cb.SetTextMatrix(479, 769);
 								cb.ShowText("ALARM");
 								cb.EndText();
@@ -1982,14 +1982,14 @@ namespace datalogger
 							{
 								cb.SetLineWidth(Convert.ToSingle(4));
 								cb.SetLineDash(3, 0, 0);
-								cb.SetRGBColorStroke(0, 200, 18);
+								cb.SetRgbColorStroke(0, 200, 18);
 
 								cb.MoveTo(472, 775);
 								cb.LineTo(485, 760);
 								cb.LineTo(503, 788);
 								cb.Stroke();
 								cb.SetLineWidth(Convert.ToSingle(9));
-								cb.SetColorStroke(iTextSharp.text.Color.WHITE);
+								cb.SetColorStroke(iTextSharp.text.BaseColor.White);
 								cb.MoveTo(473, 768);
 								cb.LineTo(508, 768);
 								cb.Stroke();
@@ -1998,7 +1998,7 @@ namespace datalogger
 								cb.SetFontAndSize(bf, 8);
 
 
-								cb.SetRGBColorFill(0, 200, 18);
+								cb.SetRgbColorFill(0, 200, 18);
 								cb.SetTextMatrix(481, 765);
 								cb.ShowText("OK");
 								cb.EndText();
@@ -2017,7 +2017,7 @@ namespace datalogger
 						  // hour.
 						  long ticks = (date2.Ticks - date1.Ticks) / 10;
 						cb.BeginText();
-						cb.SetColorFill(iTextSharp.text.Color.BLACK);
+						cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 						for (int i = 0; i < 11; i++)
 						{
 							cb.SetTextMatrix(66 + 46 * i, 87);
@@ -2031,7 +2031,7 @@ namespace datalogger
                         }
                             
                                     cb.SetFontAndSize(bf, 9);
-                                    cb.SetColorFill(iTextSharp.text.Color.GRAY);
+                                    cb.SetColorFill(iTextSharp.text.BaseColor.Gray);
                                     cb.SetTextMatrix(50, 35);
                                     cb.ShowText(pdf_cn_en_company[main_form.detail_data_index]);
 
@@ -2073,12 +2073,12 @@ namespace datalogger
 
                             cb.BeginText();
                             cb.SetFontAndSize(bf, 9);
-                            cb.SetColorFill(iTextSharp.text.Color.GRAY);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Gray);
                             cb.SetTextMatrix(50, 35);
                             cb.ShowText(pdf_cn_en_company[main_form.detail_data_index]);
                            
 
-							cb.SetColorFill(iTextSharp.text.Color.BLACK);
+							cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 							cb.SetTextMatrix(540, 20);
 							cb.ShowText((i + 2).ToString() + "/" + num_page.ToString());
 
@@ -2122,7 +2122,7 @@ namespace datalogger
 									kkkk = i * 600 + l * 100 + row;
 									if (kkkk < list_middle.Count)
 									{
-                                        cb.SetColorFill(iTextSharp.text.Color.BLACK);
+                                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                                         // Out-of-range colouring (red above, blue below) applies
                                         // only to temperature-only loggers with an alarm range. A
                                         // marked reading turns green in either layout, overriding
@@ -2131,16 +2131,16 @@ namespace datalogger
                                         {
                                             if (list_middle[kkkk].temp > new_all.th_temp_alarm_rang_high)
                                             {
-                                                cb.SetColorFill(iTextSharp.text.Color.RED);
+                                                cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                                             }
                                             else if (list_middle[kkkk].temp < new_all.th_temp_alarm_rang_low)
                                             {
-                                                cb.SetColorFill(iTextSharp.text.Color.BLUE);
+                                                cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
                                             }
                                         }
                                         if (list_middle[kkkk].marked != "")
 										{
-											cb.SetRGBColorFill(0, 200, 18);
+											cb.SetRgbColorFill(0, 200, 18);
 										}
 
 										
@@ -2215,10 +2215,10 @@ namespace datalogger
                         HSSFWorkbook hssfworkbook_all = new HSSFWorkbook();
 
                         //创建sheet对象
-                        HSSFSheet sheet1_all = hssfworkbook_all.CreateSheet(new_all.serial_number);
+                        NPOI.SS.UserModel.ISheet sheet1_all = hssfworkbook_all.CreateSheet(new_all.serial_number);
                         // Sheet 1, named after the serial number, gets the values. Sheet 2 gets
                         // the chart picture.
-                        HSSFSheet sheet2_all;
+                        NPOI.SS.UserModel.ISheet sheet2_all;
                         if (main_form.detail_data_index == 0)
                         {
                             sheet2_all = hssfworkbook_all.CreateSheet("曲线图");
@@ -2230,9 +2230,9 @@ namespace datalogger
                             sheet2_all = hssfworkbook_all.CreateSheet("data curve");
                             sheet1_all.DefaultColumnWidth = 30;
                         }
-                        HSSFCellStyle cell_style_all = hssfworkbook_all.CreateCellStyle();
-                        cell_style_all.Alignment = HSSFCellStyle.ALIGN_LEFT;
-                        HSSFFont font_all = hssfworkbook_all.CreateFont();
+                        NPOI.SS.UserModel.ICellStyle cell_style_all = hssfworkbook_all.CreateCellStyle();
+                        cell_style_all.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
+                        NPOI.SS.UserModel.IFont font_all = hssfworkbook_all.CreateFont();
                         // HSSF font height is in twentieths of a point, so 220 means 11 pt.
                         font_all.FontHeight = 220;
                         font_all.FontName = "Arial";
@@ -2271,7 +2271,7 @@ namespace datalogger
 
                         HSSFCellStyle date_style_all = (HSSFCellStyle)hssfworkbook_all.CreateCellStyle();
 
-                        HSSFCell cell_all;
+                        NPOI.SS.UserModel.ICell cell_all;
                         main_row = 0;
                         cell_all = sheet1_all.GetRow(main_row).GetCell(0); //创建列
                         cell_all.SetCellValue(title_textBox.Text);
@@ -2513,7 +2513,7 @@ namespace datalogger
                         byte[] buffer_all = new byte[stream_pic.Length];
                         stream_pic.Seek(0, SeekOrigin.Begin);
                         stream_pic.Read(buffer_all, 0, buffer_all.Length);
-                        int pictureIdx = hssfworkbook_all.AddPicture(buffer_all, NPOI.HSSF.UserModel.HSSFWorkbook.PICTURE_TYPE_PNG);
+                        int pictureIdx = hssfworkbook_all.AddPicture(buffer_all, NPOI.SS.UserModel.PictureType.PNG);
 
                         HSSFPatriarch patriarch = (HSSFPatriarch)sheet2_all.CreateDrawingPatriarch();
                         // The picture is anchored at the top-left cell. Resize then sizes it to

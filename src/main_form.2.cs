@@ -75,7 +75,7 @@ namespace datalogger
             }
             comboBox_start_delay.Text = "1";
             comboBox_start_delay_unit.Text = "Min";
-            dateTimePicker_t.Text = DateTime.Now.ToLongTimeString();
+            dateTimePicker_t.Value = DateTime.Now;
             for (int i = 1; i < 100; i++)
             {
                 comboBox_interval.Items.Add(i.ToString());

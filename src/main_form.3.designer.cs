@@ -147,6 +147,7 @@ namespace datalogger
             this.Controls.Add(this.comboBox_start_delay);
             this.Controls.Add(this.label_time_zone);
             this.Controls.Add(this.comboBox_time_zone);
+            this.Controls.Add(this.checkBox_dst);
             this.Controls.Add(this.checkBox_manual_stop_enable);
             this.Controls.Add(this.textBox_message);
             this.Controls.Add(this.label_sn);
@@ -168,6 +169,13 @@ namespace datalogger
             this.Controls.Add(this.label_points);
             this.Controls.Add(this.label_restart);
             this.Controls.Add(this.checkBox_restart_enable);
+            this.Controls.Add(this.label_usbNoStop);
+            this.Controls.Add(this.checkBox_usbNoStop);
+            this.Controls.Add(this.label_shadow);
+            this.Controls.Add(this.checkBox_shadow);
+            this.Controls.Add(this.label_loop);
+            this.Controls.Add(this.checkBox_LoopEnable);
+            this.Controls.Add(this.checkBox_lastPoint);
             this.Controls.Add(this.checkBox_auto_config);
             this.Controls.Add(this.label_auto_config);
             this.Controls.Add(this.label_device_info);

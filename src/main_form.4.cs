@@ -1016,7 +1016,7 @@ namespace datalogger
                                                 s_all.str += ",lcd on sec " + usb_class.s_hid_config.lcd_onSecs.ToString();
 
 
-                                                if (checkBox_display_on.Checked)
+                                                if (checkBox_disable_on.Checked)
                                                 {
                                                     usb_class.s_hid_config.display_alwaysOn = 1;
                                                     usb_class.s_hid_config.lcd_alwaysOn_16sInterval = 4;

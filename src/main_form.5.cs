@@ -158,13 +158,13 @@ namespace datalogger
         	// at 601, 371–389 frames "Environment Conditions" at 374, and 309–326 frames
         	// "Validation Information" at 311. Moving a heading means moving its band.
         	iTextSharp.text.Rectangle recTitle = new iTextSharp.text.Rectangle(84.0f, 309.0f, 504.0f, 326.0f);
-			recTitle.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);
+			recTitle.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);
 			
 			iTextSharp.text.Rectangle recTitle1 = new iTextSharp.text.Rectangle(84.0f, 371.0f, 504.0f, 389.0f);
-			recTitle1.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);
+			recTitle1.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);
 			
 			iTextSharp.text.Rectangle recTitle2 = new iTextSharp.text.Rectangle(84.0f, 599, 504.0f, 616);
-        	recTitle2.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);
+        	recTitle2.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);
             
             
 			cb.Rectangle(recTitle);
@@ -175,7 +175,7 @@ namespace datalogger
 		    cb.BeginText();
 
             cb.SetFontAndSize(bfComic2, 18);
-            cb.SetColorFill(iTextSharp.text.Color.BLACK);
+            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
             cb.SetTextMatrix(85.0f, 805);
             // Evvifene shows no company name here because its logo image is placed at 88,800
             // instead. SSP and S2 get no name line.
@@ -184,7 +184,7 @@ namespace datalogger
             else if (!radioButton_evvifene.Checked && !radioButton_zx_SSP.Checked && radioButton_ET20.Checked) cb.ShowText("LORROVIK");
 
             cb.SetFontAndSize(bfComic1, 14);
-            cb.SetColorFill(iTextSharp.text.Color.BLACK);
+            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
             cb.SetTextMatrix(396.0f, 805);
 
             if (radioButton_brarilor.Checked) cb.ShowText("www.brarilor.example");
@@ -193,11 +193,11 @@ namespace datalogger
 			else if (!radioButton_zx_SSP.Checked && radioButton_ET20.Checked)   cb.ShowText("www.lorrovik.example");
             
          	cb.SetFontAndSize(bfComic1, 22);
-			cb.SetColorFill(new iTextSharp.text.Color(60, 153, 48));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(60, 153, 48));
 			cb.SetTextMatrix(91.0f, 771.0f);
 			cb.ShowText("Manufacturer’s Validation Certificate");
          	cb.SetFontAndSize(bfComic1, 13);
-         	cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+         	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(85.0f, 751);
          	cb.ShowText("Certificate No.");
          	cb.SetTextMatrix(85.0f, 735);
@@ -244,13 +244,13 @@ namespace datalogger
         	cb.ShowText("tested,validated and met performance accuracy specifications.");
         	
         	cb.SetFontAndSize(bfComic2, 19);
-        	cb.SetColorFill(iTextSharp.text.Color.BLACK);
+        	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(85.0f, 601);
         	cb.ShowText("REFERENCE INSTRUMENTS:");
         	
         	
         	cb.SetFontAndSize(bfComic1, 12);
-         	cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+         	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(85.0f, 493);
          	cb.ShowText("We certifies that the instrumentation listed above has been manufactured and tested for");
          	cb.SetTextMatrix(85.0f, 477);
@@ -266,7 +266,7 @@ namespace datalogger
         
         	
         	cb.SetFontAndSize(bfComic2, 19);
-        	cb.SetColorFill(iTextSharp.text.Color.BLACK);
+        	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(85.0f, 374);
          	cb.ShowText("Environment Conditions");
          	
@@ -274,7 +274,7 @@ namespace datalogger
          	cb.ShowText("Validation Information ");
          	
          	cb.SetFontAndSize(bfComic1, 15);
-         	cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+         	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	
          	cb.SetTextMatrix(85.0f, 351);
          	cb.ShowText("Environment temperature:" + temp + "°C");
@@ -396,7 +396,7 @@ namespace datalogger
          	cb.Stroke();
          	cb.BeginText();
          	cb.SetFontAndSize(bfComic1, 12);
-         	cb.SetColorFill(iTextSharp.text.Color.BLACK);
+         	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
          	cb.SetTextMatrix(128.0f, 578);
          	cb.ShowText("Device");
          	cb.SetTextMatrix(238.0f, 578);
@@ -407,7 +407,7 @@ namespace datalogger
          	cb.ShowText("SN");
 
          	cb.SetFontAndSize(bfComic1, 11);
-         	cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+         	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(88.0f, 558);
          	cb.ShowText("Thermostatic waterbath");
          	cb.SetTextMatrix(232.0f, 558);
@@ -441,7 +441,7 @@ namespace datalogger
         	cb.BeginText();
 
         	cb.SetFontAndSize(bfComic2, 19);
-        	cb.SetColorFill(iTextSharp.text.Color.BLACK);
+        	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(110.0f, 278);
         	cb.ShowText("Validation Points");
          	cb.SetTextMatrix(283.0f, 278);
@@ -450,7 +450,7 @@ namespace datalogger
          	cb.ShowText("Pass/Fail");
          	
          	cb.SetFontAndSize(bfComic1, 17);
-         	cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+         	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetFontAndSize(bfComic1, 19);
          	cb.SetTextMatrix(153.0f, 249);
          	cb.ShowText("+50°C");

@@ -104,7 +104,7 @@ namespace datalogger
                         // The nine barcode characters are written back into the config's
                         // device_id. Substring needs the barcode text to hold at least nine
                         // characters.
-                        fixed (byte* hw_id = &usb_class.s_hid_config.device_id)
+                        fixed (byte* hw_id = &usb_class.s_hid_config.device_id[0])
                         {
                             for (int i = 0; i < 9; i++)
                             {
@@ -180,21 +180,21 @@ namespace datalogger
             //打开显示功能支持
             if ((usb_class.s_hid_read.fuc_support & 2) == 2)
             {
-                checkBox_display_on.Enabled = true;
-                if (checkBox_display_on.Checked == true)
+                checkBox_disable_on.Enabled = true;
+                if (checkBox_disable_on.Checked == true)
                 {
-                    label_display_on.Enabled = true;
+                    label_disable_on.Enabled = true;
                 }
                 else
                 {
-                    label_display_on.Enabled = false;
+                    label_disable_on.Enabled = false;
                 }
             }
             else
             {
-                label_display_on.Enabled = false;
-                checkBox_display_on.Enabled = false;
-                checkBox_display_on.Checked = false;
+                label_disable_on.Enabled = false;
+                checkBox_disable_on.Enabled = false;
+                checkBox_disable_on.Checked = false;
             }
 
             //打开光感初始功能支持

@@ -266,6 +266,17 @@ namespace datalogger
             this.comboBox_time_zone.Size = new System.Drawing.Size(115, 28);
             this.comboBox_time_zone.TabIndex = 6;
             // 
+            // checkBox_dst
+            // 
+            this.checkBox_dst = new System.Windows.Forms.CheckBox();
+            this.checkBox_dst.AutoSize = true;
+            this.checkBox_dst.Location = new System.Drawing.Point(430, 420);
+            this.checkBox_dst.Name = "checkBox_dst";
+            this.checkBox_dst.Size = new System.Drawing.Size(60, 21);
+            this.checkBox_dst.Text = "DST";
+            this.checkBox_dst.Visible = false;
+            this.checkBox_dst.CheckedChanged += new System.EventHandler(this.checkBox_dst_CheckedChanged);
+            // 
             // timer_check
             // 
             this.timer_check.Enabled = true;

@@ -309,7 +309,7 @@ namespace datalogger
             label_loop.Text = a_lan_labelLoop_jm[worldwide_index];
             label_shadow.Text = a_lan_label_shadow_jm[worldwide_index];
             label_lightEnable.Text = label_lightEnable_jm[worldwide_index];
-            label_display_on.Text = label_display_on_jm[worldwide_index];
+            label_disable_on.Text = label_display_on_jm[worldwide_index];
 
 
             checkBox_restart_enable.Text = "";
@@ -345,7 +345,7 @@ namespace datalogger
             label_url.Text = label_url_jm[worldwide_index];
             label_heading.Text = label_heading_jm[worldwide_index];
             label_adjustKeep.Text = label_adjustKeep_jm[worldwide_index];
-            label_display_on.Text = label_display_on_jm[worldwide_index];
+            label_disable_on.Text = label_display_on_jm[worldwide_index];
 
             toolTip.SetToolTip(this.pictureBox_temp_start_shuoming, top_temp_start_jm[worldwide_index]);
             toolTip.SetToolTip(this.pictureBox_device_info_shuoming, "");

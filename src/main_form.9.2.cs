@@ -142,7 +142,7 @@ namespace datalogger
             this.checkBox_disable_on.Size = new System.Drawing.Size(22, 21);
             this.checkBox_disable_on.TabIndex = 241;
             this.checkBox_disable_on.UseVisualStyleBackColor = false;
-            this.checkBox_disable_on.CheckedChanged += new System.EventHandler(this.checkBox_disable_on_CheckedChanged);
+            this.checkBox_disable_on.CheckedChanged += new System.EventHandler(this.checkBox_display_on_CheckedChanged);
             // 
             // label_disable_on
             // 
@@ -156,7 +156,7 @@ namespace datalogger
             this.label_disable_on.Size = new System.Drawing.Size(167, 24);
             this.label_disable_on.TabIndex = 242;
             this.label_disable_on.Text = "Display always on:";
-            this.label_disable_on.Click += new System.EventHandler(this.label_disable_on_Click);
+            this.label_disable_on.Click += new System.EventHandler(this.label_display_on_Click);
             // 
             // label39
             // 
@@ -648,6 +648,88 @@ namespace datalogger
             this.radioButton_zallavan.CheckedChanged += new System.EventHandler(this.radioButton_c_CheckedChanged);
             this.radioButton_zallavan.Click += new System.EventHandler(this.radioButton_c_Click);
             // 
+            // radioButton_s2
+            // 
+            this.radioButton_s2 = new System.Windows.Forms.RadioButton();
+            this.radioButton_s2.AutoSize = true;
+            this.radioButton_s2.Location = new System.Drawing.Point(4, 140);
+            this.radioButton_s2.Name = "radioButton_s2";
+            this.radioButton_s2.Size = new System.Drawing.Size(76, 28);
+            this.radioButton_s2.Text = "S2";
+            // 
+            // radioButton_evvifene
+            // 
+            this.radioButton_evvifene = new System.Windows.Forms.RadioButton();
+            this.radioButton_evvifene.AutoSize = true;
+            this.radioButton_evvifene.Location = new System.Drawing.Point(4, 165);
+            this.radioButton_evvifene.Name = "radioButton_evvifene";
+            this.radioButton_evvifene.Size = new System.Drawing.Size(76, 28);
+            this.radioButton_evvifene.Text = "CC";
+            // 
+            // radioButton_ET20
+            // 
+            this.radioButton_ET20 = new System.Windows.Forms.RadioButton();
+            this.radioButton_ET20.AutoSize = true;
+            this.radioButton_ET20.Location = new System.Drawing.Point(4, 190);
+            this.radioButton_ET20.Name = "radioButton_ET20";
+            this.radioButton_ET20.Size = new System.Drawing.Size(76, 28);
+            this.radioButton_ET20.Text = "ET20";
+            // 
+            // checkBox_c2ai
+            // 
+            this.checkBox_c2ai = new System.Windows.Forms.CheckBox();
+            this.checkBox_c2ai.AutoSize = true;
+            this.checkBox_c2ai.Location = new System.Drawing.Point(450, 23);
+            this.checkBox_c2ai.Name = "checkBox_c2ai";
+            this.checkBox_c2ai.Size = new System.Drawing.Size(140, 21);
+            this.checkBox_c2ai.Text = "C2AI";
+            // 
+            // checkBox_lan_bx_pty
+            // 
+            this.checkBox_lan_bx_pty = new System.Windows.Forms.CheckBox();
+            this.checkBox_lan_bx_pty.AutoSize = true;
+            this.checkBox_lan_bx_pty.Location = new System.Drawing.Point(450, 55);
+            this.checkBox_lan_bx_pty.Name = "checkBox_lan_bx_pty";
+            this.checkBox_lan_bx_pty.Size = new System.Drawing.Size(140, 21);
+            this.checkBox_lan_bx_pty.Text = "Português";
+            // 
+            // checkBox_supportDst
+            // 
+            this.checkBox_supportDst = new System.Windows.Forms.CheckBox();
+            this.checkBox_supportDst.AutoSize = true;
+            this.checkBox_supportDst.Location = new System.Drawing.Point(450, 84);
+            this.checkBox_supportDst.Name = "checkBox_supportDst";
+            this.checkBox_supportDst.Size = new System.Drawing.Size(140, 21);
+            this.checkBox_supportDst.Text = "DST";
+            // 
+            // checkBox_font
+            // 
+            this.checkBox_font = new System.Windows.Forms.CheckBox();
+            this.checkBox_font.AutoSize = true;
+            this.checkBox_font.Location = new System.Drawing.Point(450, 111);
+            this.checkBox_font.Name = "checkBox_font";
+            this.checkBox_font.Size = new System.Drawing.Size(140, 21);
+            this.checkBox_font.Text = "Font";
+            // 
+            // comboBox_timeFormat
+            // 
+            this.comboBox_timeFormat = new System.Windows.Forms.ComboBox();
+            this.comboBox_timeFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_timeFormat.Items.AddRange(new object[] { "D", "M", "Y" });
+            this.comboBox_timeFormat.Location = new System.Drawing.Point(450, 140);
+            this.comboBox_timeFormat.Name = "comboBox_timeFormat";
+            this.comboBox_timeFormat.Size = new System.Drawing.Size(100, 26);
+            // 
+            // comboBox_wakeupSec
+            // 
+            this.comboBox_wakeupSec = new System.Windows.Forms.ComboBox();
+            this.comboBox_wakeupSec.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_wakeupSec.Items.AddRange(new object[] { "NULL", "1", "2", "5", "10", "30", "60" });
+            this.comboBox_wakeupSec.Location = new System.Drawing.Point(450, 170);
+            this.comboBox_wakeupSec.Name = "comboBox_wakeupSec";
+            this.comboBox_wakeupSec.Size = new System.Drawing.Size(100, 26);
+            this.comboBox_wakeupSec.SelectedIndex = 0;
+            // 
             // panel3
             // 
             this.panel3.BackColor = System.Drawing.Color.Transparent;
@@ -655,9 +737,12 @@ namespace datalogger
             this.panel3.Controls.Add(this.radioButton_jalritor);
             this.panel3.Controls.Add(this.radioButton_brarilor);
             this.panel3.Controls.Add(this.radioButton_zallavan);
+            this.panel3.Controls.Add(this.radioButton_s2);
+            this.panel3.Controls.Add(this.radioButton_evvifene);
+            this.panel3.Controls.Add(this.radioButton_ET20);
             this.panel3.Location = new System.Drawing.Point(230, 98);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(106, 160);
+            this.panel3.Size = new System.Drawing.Size(106, 225);
             this.panel3.TabIndex = 274;
             // 
             // radioButton_zx_SSP
@@ -889,6 +974,12 @@ namespace datalogger
             this.panel_fac.Controls.Add(this.checkBox_serial_auto_add);
             this.panel_fac.Controls.Add(this.label4);
             this.panel_fac.Controls.Add(this.checkBox_oneSec);
+            this.panel_fac.Controls.Add(this.checkBox_c2ai);
+            this.panel_fac.Controls.Add(this.checkBox_lan_bx_pty);
+            this.panel_fac.Controls.Add(this.checkBox_supportDst);
+            this.panel_fac.Controls.Add(this.checkBox_font);
+            this.panel_fac.Controls.Add(this.comboBox_timeFormat);
+            this.panel_fac.Controls.Add(this.comboBox_wakeupSec);
             this.panel_fac.Controls.Add(this.label_device_type);
             this.panel_fac.Controls.Add(this.label5);
             this.panel_fac.Controls.Add(this.label6);

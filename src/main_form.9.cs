@@ -436,7 +436,7 @@ namespace datalogger
 
         private void checkBox_display_on_CheckedChanged(object sender, EventArgs e)
         {
-            label_display_on.Enabled = checkBox_display_on.Checked;
+            label_disable_on.Enabled = checkBox_disable_on.Checked;
         }
 
         private void pictureBox10_Click(object sender, EventArgs e)
@@ -592,7 +592,7 @@ namespace datalogger
         /// Accepts codes 32 to 127 inclusive. The French and Portuguese checks instead accept 32 to
         /// 126 plus their own character sets.
         /// </summary>
-        public bool normal_code_isEnglish_char(char ch)
+        public static bool normal_code_isEnglish_char(char ch)
         {
             if (ch > 127 || ch < 32)
             {
@@ -614,7 +614,7 @@ namespace datalogger
             }
             return true;
         }
-        public bool normal_code_IsFrench_char(char strValue)
+        public static bool normal_code_IsFrench_char(char strValue)
         {
             if (strValue < 32 || strValue > 126)
             {
@@ -642,7 +642,7 @@ namespace datalogger
             }
             return true;
         }
-        public bool normal_code_IsPortuguese_char(char strValue)
+        public static bool normal_code_IsPortuguese_char(char strValue)
         {
             if (strValue < 32 || strValue > 126)
             {
@@ -656,7 +656,7 @@ namespace datalogger
         /// True when at least one character lies in U+4E00–U+9FA5, whatever the other characters
         /// are. An empty string gives false.
         /// </summary>
-        public bool normal_code_IsAllChina_string(string strValue)
+        public static bool normal_code_IsAllChina_string(string strValue)
         {
             bool bFlag = System.Text.RegularExpressions.Regex.IsMatch(strValue, @"[\u4e00-\u9fa5]");
             return bFlag;

@@ -1,0 +1,34 @@
+// Stand-in for System.Speech.Synthesis.SpeechSynthesizer (Mono has no System.Speech, and this
+// machine has no audio device): only the members the form's sound() calls. Speak writes the
+// text it would have spoken to standard output.
+using System;
+
+namespace System.Speech.Synthesis
+{
+    public class SpeechSynthesizer : IDisposable
+    {
+        public void SetOutputToDefaultAudioDevice()
+        {
+        }
+
+        public void Speak(string textToSpeak)
+        {
+            Console.WriteLine("speech: " + textToSpeak);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
+
+// main_form.8.2.cs names this namespace in a using directive and uses nothing from it; a
+// namespace exists in an assembly only through a type, so it holds this one.
+namespace System.Speech.AudioFormat
+{
+    public enum AudioBitsPerSample
+    {
+        Eight = 8,
+        Sixteen = 16
+    }
+}

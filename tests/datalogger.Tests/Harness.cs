@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using datalogger;
+using HidLibrary;
+
+namespace datalogger.Tests
+{
+    /// <summary>
+    /// Runs every test body on one long-lived STA thread, the way the program runs on its UI
+    /// thread, and answers the modal dialogs the form opens.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null)
+            {
+                throw new Exception("UI thread: " + failure.Message, failure);
+            }
+        }
+    }
+
+    /// <summary>
+    /// One program start in a fresh working folder, with a fresh stand-in logger. Modal dialogs
+    /// are recorded in Dialogs and answered: a msgbox from Answers (YES when empty), anything else
+    /// by its OK button or by closing it.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        public readonly string Dir;
+        public readonly List<string> Dialogs = new List<string>();
+        public readonly Queue<string> Answers = new Queue<string>();
+        public main_form Form;
+        public StandInLogger Logger;
+        private readonly string oldDir;
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+
+        public App(bool attached = true, bool start = true, string lang = null)
+        {
+            oldDir = Environment.CurrentDirectory;
+            Dir = Path.Combine(Path.GetTempPath(), "datalogger-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            Environment.CurrentDirectory = Dir;
+            if (lang != null)
+            {
+                File.WriteAllText("lang.bin", lang);
+            }
+            StandInLogger.Device = Logger = new StandInLogger { Attached = attached };
+            main_form.msgbox_int_select = false;
+            main_form.msgbox_auto_config_select = false;
+            answerer.Interval = 20;
+            answerer.Tick += (s, e) => Answer();
+            answerer.Start();
+            if (start)
+            {
+                Start();
+            }
+        }
+
+        public void Start()
+        {
+            Form = new main_form();
+            Form.Show();
+            Pump();
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>A control or menu item of the form, by its field name.</summary>
+        public T Get<T>(string name)
+        {
+            return (T)typeof(main_form).GetField(name, Any).GetValue(Form);
+        }
+
+        /// <summary>Clicks a control or menu item as a user would, hidden or not.</summary>
+        public void Click(string name)
+        {
+            object item = Get<object>(name);
+            item.GetType().GetMethod("OnClick", Any, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
+            Pump();
+        }
+
+        /// <summary>Lets the form's timers run until the condition holds or the time is up.</summary>
+        public bool Wait(Func<bool> condition, int ms = 3000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        private const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        public void Type(string textBox, string text)
+        {
+            TextBox box = Get<TextBox>(textBox);
+            foreach (char c in text)
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(c);
+                typeof(Control).GetMethod("OnKeyPress", Any).Invoke(box, new object[] { press });
+                if (!press.Handled)
+                {
+                    box.SelectedText = c.ToString();
+                }
+            }
+            Pump();
+        }
+
+        private void Answer()
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (dialog == Form || !dialog.Visible || !dialog.Modal)
+                {
+                    continue;
+                }
+                Dialogs.Add(dialog.GetType().Name + ": " + string.Join(" | ", All(dialog).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
+                string answer = dialog is msgbox ? (Answers.Count > 0 ? Answers.Dequeue() : "button_yes") : "button_ok";
+                Control button = dialog.Controls.Find(answer, true).FirstOrDefault();
+                if (button is Button)
+                {
+                    ((Button)button).PerformClick();
+                }
+                else
+                {
+                    dialog.Close();
+                }
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            yield return parent;
+            foreach (Control child in parent.Controls)
+            {
+                foreach (Control c in All(child))
+                {
+                    yield return c;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            answerer.Stop();
+            answerer.Dispose();
+            if (Form != null)
+            {
+                Form.Close();
+                Form.Dispose();
+            }
+            Pump();
+            Environment.CurrentDirectory = oldDir;
+            try
+            {
+                Directory.Delete(Dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
