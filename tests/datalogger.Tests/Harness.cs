@@ -147,6 +147,7 @@ namespace datalogger.Tests
                 typeof(Control).GetMethod("OnKeyPress", Any).Invoke(box, new object[] { press });
                 if (!press.Handled)
                 {
+                    box.Select(box.TextLength, 0);
                     box.SelectedText = c.ToString();
                 }
             }
