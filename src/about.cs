@@ -18,9 +18,11 @@ namespace datalogger
         {
             this.Text = title;
             this.label_about.Text = text + "\r\n" + Application.ProductVersion;
+            this.label_about.Name = "label_about";
             this.label_about.Location = new Point(12, 12);
             this.label_about.Size = new Size(300, 60);
             this.button_ok.Text = button;
+            this.button_ok.Name = "button_ok";
             this.button_ok.Location = new Point(237, 80);
             this.button_ok.Click += new EventHandler(this.button_ok_Click);
             this.ClientSize = new Size(324, 115);

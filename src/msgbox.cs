@@ -19,13 +19,17 @@ namespace datalogger
 
         public msgbox()
         {
+            this.label_msg.Name = "label_msg";
             this.label_msg.Location = new Point(12, 12);
             this.label_msg.Size = new Size(360, 60);
+            this.checkBox_select.Name = "checkBox_select";
             this.checkBox_select.Location = new Point(12, 80);
             this.checkBox_select.Size = new Size(360, 20);
+            this.button_yes.Name = "button_yes";
             this.button_yes.Location = new Point(200, 110);
             this.button_yes.Text = "YES";
             this.button_yes.Click += new EventHandler(this.button_yes_Click);
+            this.button_no.Name = "button_no";
             this.button_no.Location = new Point(290, 110);
             this.button_no.Text = "NO";
             this.button_no.Click += new EventHandler(this.button_no_Click);

@@ -15,8 +15,10 @@ namespace datalogger
 
         public msgboxError()
         {
+            this.label_msg.Name = "label_msg";
             this.label_msg.Location = new Point(12, 12);
             this.label_msg.Size = new Size(360, 80);
+            this.button_ok.Name = "button_ok";
             this.button_ok.Location = new Point(290, 100);
             this.button_ok.Click += new EventHandler(this.button_ok_Click);
             this.ClientSize = new Size(384, 135);

@@ -25,12 +25,12 @@ namespace HidLibrary
         public byte Firmware = 150;
         public byte Version = 2;
         public byte FeatureSupport = 0x77;
-        public byte FeatureConfig = 0x00;
+        public byte FeatureConfig = 0x05;
         public bool CrystalError;
         public bool FlashError;
         public double Temperature = 23.5;
         public double Humidity = 45.0;
-        public ushort BatteryCentivolts = 300;
+        public ushort BatteryCentivolts = 340;
         public DateTime FactoryDate = new DateTime(2026, 6, 1);
         public byte BatteryModel = 1;
         /// <summary>A single-use logger that has already made its report.</summary>

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using datalogger;
 using HidLibrary;
+using Xunit;
 
 namespace datalogger.Tests
 {
@@ -136,6 +137,40 @@ namespace datalogger.Tests
             return condition();
         }
 
+        /// <summary>The English entry of one of the form's text tables.</summary>
+        public string En(string table)
+        {
+            return Get<string[]>(table)[1];
+        }
+
+        /// <summary>Waits for the hardware check that follows a connect.</summary>
+        public void Connected()
+        {
+            Assert.True(Wait(() => Get<TextBox>("textBox_barcode").Text == Logger.Serial && Get<Button>("button_write").Enabled));
+        }
+
+        /// <summary>Connects, brings the cycle within the logger's points, and presses Submit.</summary>
+        public void Submit()
+        {
+            Get<ComboBox>("comboBox_cycle").Text = "10";
+            Connected();
+            Wait(() => false, 300);
+            Click("button_write");
+        }
+
+        /// <summary>The device-change notice Windows sends when a logger is plugged in or out.</summary>
+        public void PlugEvent()
+        {
+            Message m = Message.Create(Form.Handle, main_form.WM_DEVICECHANGE, (IntPtr)(Logger.Attached ? main_form.DBT_DEVICEARRIVAL : main_form.DBT_DEVICEREMOVECOMPLETE), IntPtr.Zero);
+            typeof(main_form).GetMethod("WndProc", Any).Invoke(Form, new object[] { m });
+            Pump();
+        }
+
+        public bool Sent(int cmd, int expand)
+        {
+            return Logger.Received.Any(r => r[1] == cmd && r[2] == expand);
+        }
+
         private const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
         public void Type(string textBox, string text)
@@ -162,12 +197,19 @@ namespace datalogger.Tests
                 {
                     continue;
                 }
-                Dialogs.Add(dialog.GetType().Name + ": " + string.Join(" | ", All(dialog).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
+                // Mono's MessageBox draws its text itself and keeps it in a private field.
+                object boxText = dialog.GetType().GetField("msgbox_text", Any)?.GetValue(dialog);
+                Dialogs.Add(dialog.GetType().Name + ": " + string.Join(" | ", All(dialog).Select(c => c.Text).Concat(new[] { boxText as string }).Where(t => !string.IsNullOrEmpty(t))));
                 string answer = dialog is msgbox ? (Answers.Count > 0 ? Answers.Dequeue() : "button_yes") : "button_ok";
-                Control button = dialog.Controls.Find(answer, true).FirstOrDefault();
-                if (button is Button)
+                if (answer == "remember")
                 {
-                    ((Button)button).PerformClick();
+                    ((CheckBox)dialog.Controls.Find("checkBox_select", true).Single()).Checked = true;
+                    answer = "button_yes";
+                }
+                Control button = dialog.Controls.Find(answer, true).FirstOrDefault();
+                if (button != null)
+                {
+                    typeof(Control).GetMethod("OnClick", Any).Invoke(button, new object[] { EventArgs.Empty });
                 }
                 else
                 {
@@ -201,6 +243,10 @@ namespace datalogger.Tests
             Environment.CurrentDirectory = oldDir;
             try
             {
+                foreach (string besideDir in Directory.GetFiles(Path.GetDirectoryName(Dir)).Where(f => f.StartsWith(Dir + "\\")))
+                {
+                    File.Delete(besideDir);
+                }
                 Directory.Delete(Dir, true);
             }
             catch (IOException)
