@@ -43,8 +43,8 @@ namespace HidLibrary
         public readonly List<byte[]> Received = new List<byte[]>();
         public int Resets;
         public bool InDfu;
-        /// <summary>When set, the next reply carries this error code.</summary>
-        public byte NextErrorCode;
+        /// <summary>Error codes by command: each reply to that command carries its code.</summary>
+        public readonly Dictionary<byte, byte> ErrorCodes = new Dictionary<byte, byte>();
         /// <summary>When set, the logger takes reports and answers none (a read times out).</summary>
         public bool Silent;
 
@@ -122,8 +122,9 @@ namespace HidLibrary
                     Reply(cmd);
                     break;
                 default:
-                    NextErrorCode = NextErrorCode == 0 ? (byte)1 : NextErrorCode;
-                    Reply(cmd);
+                    byte[] unknown = NewReply(cmd);
+                    unknown[9] = 1;
+                    replies.Enqueue(unknown);
                     break;
             }
         }
@@ -149,8 +150,7 @@ namespace HidLibrary
         {
             byte[] report = new byte[ReportLength];
             report[1] = cmd;
-            report[9] = NextErrorCode;
-            NextErrorCode = 0;
+            ErrorCodes.TryGetValue(cmd, out report[9]);
             return report;
         }
 

@@ -120,7 +120,12 @@ namespace datalogger.Tests
             {
                 using (App app = new App(attached: false))
                 {
+                    // A serial already in the box keeps this test clear of the form's 50 ms
+                    // validation timer, which otherwise may not have run between the hardware
+                    // check and the automatic write.
                     app.Get<ComboBox>("comboBox_cycle").Text = "10";
+                    app.Get<TextBox>("textBox_barcode").Text = app.Logger.Serial;
+                    Assert.True(app.Wait(() => app.Get<TextBox>("textBox_barcode").BackColor == System.Drawing.Color.White));
                     app.Get<CheckBox>("checkBox_auto_config").Checked = true;
                     app.Answers.Enqueue("remember");
                     app.Logger.Attached = true;

@@ -143,16 +143,18 @@ namespace datalogger.Tests
             return Get<string[]>(table)[1];
         }
 
-        /// <summary>Waits for the hardware check that follows a connect.</summary>
+        /// <summary>
+        /// Brings the log cycle within the stand-in logger's points (the form flags the default
+        /// 20 days at 1 minute as too many) and waits for the hardware check of a connect.
+        /// </summary>
         public void Connected()
         {
+            Get<ComboBox>("comboBox_cycle").Text = "10";
             Assert.True(Wait(() => Get<TextBox>("textBox_barcode").Text == Logger.Serial && Get<Button>("button_write").Enabled));
         }
 
-        /// <summary>Connects, brings the cycle within the logger's points, and presses Submit.</summary>
         public void Submit()
         {
-            Get<ComboBox>("comboBox_cycle").Text = "10";
             Connected();
             Wait(() => false, 300);
             Click("button_write");
