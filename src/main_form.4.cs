@@ -944,7 +944,7 @@ namespace datalogger
                                                     }
 
 
-                                                    s_all.str += textBox_password.Text + ",";
+                                                    s_all.str += textBox_password.Text;
                                                 }
                                                 else
                                                 {
@@ -980,7 +980,7 @@ namespace datalogger
                                                     usb_class.s_hid_config.adjust_enable = 1;
                                                     usb_class.s_hid_config.temp_adjust = (short)(10 * (Convert.ToDouble(comboBox_temp_adjust.Text)));
                                                     usb_class.s_hid_config.hum_adjust = (short)(10 * (Convert.ToDouble(comboBox_hum_adjust.Text)));
-                                                
+                                                    s_all.str += ",adj enable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
                                                 }
                                                 else if (checkBox_adjust_keep.Checked)
                                                 {

@@ -80,6 +80,7 @@ namespace datalogger.Tests
                     Assert.Contains("Keep cold", app.Logger.BlockText(6));
                     Assert.Equal(app.En("ok_device_config_str"), app.Get<Label>("label_new_notice").Text);
                     Assert.StartsWith("HT0000001,60,5Min,10Day,2Min,UTC+8,", File.ReadAllText("last.csv"));
+                    Assert.Contains(",1234,adj disable,", File.ReadAllText("last.csv"));
                     Assert.Equal(2, File.ReadAllLines("record.csv").Length);
                 }
             });
@@ -179,6 +180,7 @@ namespace datalogger.Tests
                     Assert.Equal(1, c[93]);
                     Assert.Equal(15, BitConverter.ToInt16(c, 94));
                     Assert.Equal(-20, BitConverter.ToInt16(c, 96));
+                    Assert.Contains(",NA,adj enable,1.5,-2.0,", File.ReadAllText("last.csv"));
                 }
             });
         }

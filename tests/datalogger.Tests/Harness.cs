@@ -191,12 +191,52 @@ namespace datalogger.Tests
             Pump();
         }
 
+        /// <summary>
+        /// Clicks a control that opens a modal window of type T, runs the test's steps inside that
+        /// window while it is open, then closes it. A failure inside is rethrown here.
+        /// </summary>
+        public void Inside<T>(string opener, Action<T> steps) where T : Form
+        {
+            Exception failure = null;
+            insideType = typeof(T);
+            inside = window =>
+            {
+                try
+                {
+                    steps((T)window);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                window.Close();
+            };
+            Click(opener);
+            if (failure != null)
+            {
+                throw new Exception("inside " + typeof(T).Name + ": " + failure.Message, failure);
+            }
+        }
+
+        private Type insideType;
+        private Action<Form> inside;
+        private readonly HashSet<Form> busy = new HashSet<Form>();
+
         private void Answer()
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (dialog == Form || !dialog.Visible || !dialog.Modal)
+                if (dialog == Form || !dialog.Visible || !dialog.Modal || busy.Contains(dialog))
                 {
+                    continue;
+                }
+                if (inside != null && dialog.GetType() == insideType)
+                {
+                    Action<Form> steps = inside;
+                    inside = null;
+                    busy.Add(dialog);
+                    steps(dialog);
+                    busy.Remove(dialog);
                     continue;
                 }
                 // Mono's MessageBox draws its text itself and keeps it in a private field.
