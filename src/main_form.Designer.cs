@@ -1178,7 +1178,7 @@ namespace datalogger
             // 
             this.checkBox_lastPoint = new System.Windows.Forms.CheckBox();
             this.checkBox_lastPoint.AutoSize = true;
-            this.checkBox_lastPoint.Location = new System.Drawing.Point(42, 612);
+            this.checkBox_lastPoint.Location = new System.Drawing.Point(300, 515);
             this.checkBox_lastPoint.Name = "checkBox_lastPoint";
             this.checkBox_lastPoint.Size = new System.Drawing.Size(140, 21);
             this.checkBox_lastPoint.Text = "Last point";

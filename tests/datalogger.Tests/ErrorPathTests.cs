@@ -95,7 +95,7 @@ namespace datalogger.Tests
         }
 
         [Fact]
-        public void A_low_battery_or_a_used_single_use_logger_blocks_Submit()
+        public void A_low_battery_a_used_single_use_logger_or_an_expired_logger_blocks_Submit()
         {
             Ui.Run(() =>
             {
@@ -118,6 +118,17 @@ namespace datalogger.Tests
                     app.Wait(() => false, 300);
                     app.Click("button_write");
                     Assert.Equal(app.En("waring_device_connect_str") + app.En("HW_suggest_use_time_len_single_can_not_use_str") + app.En("HW_single_str"), app.Get<Label>("label_new_notice").Text);
+                    Assert.False(app.Sent(16, 0));
+                }
+                using (App app = new App(start: false))
+                {
+                    app.Logger.FactoryDate = DateTime.Today.AddDays(-781);
+                    app.Start();
+                    Assert.True(app.Wait(() => app.Form.Text.Contains("days remaining")));
+                    Assert.Contains("-( 0 days remaining )", app.Form.Text);
+                    Assert.False(app.Get<Button>("button_write").Enabled);
+                    app.Wait(() => false, 300);
+                    app.Click("button_write");
                     Assert.False(app.Sent(16, 0));
                 }
             });
