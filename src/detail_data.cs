@@ -1065,7 +1065,7 @@ namespace datalogger
                 // The font is looked up in the current directory first, then in the Windows fonts
                 // folder. If neither has it, the save stops with a notice before any file is
                 // created.
-                string str_arial_file = Directory.GetCurrentDirectory() + "\\" + arial_str;
+                string str_arial_file = Path.Combine(Directory.GetCurrentDirectory(), arial_str);
 
                 if (!File.Exists(str_arial_file))
                 {                                   
@@ -1606,7 +1606,6 @@ namespace datalogger
 							// The humidity axis is fixed at 0–100 %, labelled every 10.
 							max_hum_scale = 100;
 							min_hum_scale = 0;
-							cb.BeginText();
                             cb.SetFontAndSize(bf, 7);
 							for (int i = 0; i < 11; i++)
 							{

@@ -232,11 +232,12 @@ namespace datalogger.Tests
                 }
                 if (inside != null && dialog.GetType() == insideType)
                 {
+                    // Posted rather than run here: Mono fires no timer again while its tick
+                    // runs, and the steps may open message boxes that need answering.
                     Action<Form> steps = inside;
                     inside = null;
                     busy.Add(dialog);
-                    steps(dialog);
-                    busy.Remove(dialog);
+                    dialog.BeginInvoke(new Action(() => steps(dialog)));
                     continue;
                 }
                 // Mono's MessageBox draws its text itself and keeps it in a private field.
