@@ -210,6 +210,7 @@ namespace datalogger.Tests
                     failure = e;
                 }
                 window.Close();
+                busy.Remove(window);
             };
             Click(opener);
             if (failure != null)
