@@ -532,6 +532,13 @@ namespace datalogger
                 return;
             }
 
+            ret = this.main_config_message();
+            if (ret == 0)
+            {
+                sound("注意:配置信息错误!");
+                return;
+            }
+
             this.notice_device_set(Color.Black, notice_device_config_str[worldwide_index]);
             // Collects the certificate fields for the CSV line. It stays empty when no certificate
             // is written.
@@ -614,16 +621,8 @@ namespace datalogger
                 }
             }
 
-            ret = this.main_config_message();
-            if (ret == 0)
-            {
-                sound("注意:配置信息错误!");
-                return;
-            }
-
             this.s_all.str += HW_device_type_en_str + "," + this.label_hardware_status.Text + ",";
-            // ret still holds the result of main_config_message from 560, which is non-zero at
-            // this point.
+            // ret holds 1 here: main_config_message and each write since returned on 0.
             this.s_all.str += this.textBox_barcode.Text + "," + temp_vol_tmp + ret.ToString() + ",";
 
             // Cleared so the value does not carry over into the next device's CSV line.

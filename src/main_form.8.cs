@@ -887,6 +887,17 @@ namespace datalogger
 
         private void main_form_Shown(object sender, EventArgs e)
         {
+            // Mono difference: its X11 windows do not stack in Controls order, and its restacking leaves
+            // out windows of zero size (the empty AutoSize labels), so restack once shown, last to first.
+            Control[] stack = new Control[Controls.Count];
+            Controls.CopyTo(stack, 0);
+            for (int i = stack.Length - 1; i >= 0; i--)
+            {
+                bool empty = stack[i] is Label && stack[i].Text == "";
+                if (empty) stack[i].Text = " ";
+                stack[i].BringToFront();
+                if (empty) stack[i].Text = "";
+            }
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -206,8 +206,8 @@ namespace datalogger.Tests
                     app.Submit();
                     byte[] pdf = File.ReadAllBytes("coc.pdf");
                     Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
-                    Assert.StartsWith("%PDF", Encoding.ASCII.GetString(app.Logger.Blocks[17], 0, 4));
-                    Assert.Equal((uint)pdf.Length, U32(app.Logger.Config, 113));
+                    Assert.Equal(pdf, app.Logger.Blocks[17]);
+                    Assert.Equal((uint)app.Logger.Blocks[17].Length, U32(app.Logger.Config, 113));
                 }
             });
         }
