@@ -94,10 +94,9 @@ namespace datalogger.Tests
                 Call(w, "save_button_Click", EventArgs.Empty);
                 Assert.Empty(app.Dialogs);
                 string pdf = Saved(app, "H24050002-*.pdf");
-                // The stand-in for simhei.ttf has CJK glyphs only, so only CJK text can come back.
                 string text = PdfText(pdf);
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
-                foreach (string s in new[] { "温度数据报告", "序列号", "最高", "追溯信息", "连续", "累积" })
+                foreach (string s in new[] { "温度数据报告", "序列号", "最高", "追溯信息", "连续", "累积", "H24050002", "25.0" })
                 {
                     Assert.Contains(s, text);
                 }
@@ -139,7 +138,7 @@ namespace datalogger.Tests
             {
                 using (App app = new App(attached: false))
                 {
-                    File.Copy("/usr/share/fonts/truetype/droid/DroidSansFallbackFull.ttf", "simhei.ttf");
+                    File.Copy("/usr/share/fonts/truetype/arphic-gbsn00lp/gbsn00lp.ttf", "simhei.ttf");
                     File.Copy("/usr/share/fonts/truetype/liberation/LiberationSans-Regular.ttf", "Arial.ttf");
                     string serial = chinese ? "H24050002" : "T24050001";
                     string hum = chinese ? "Humidity alarm Range/Allow time/Alarm status,20.0%~80.0%,1h Cum,OK\n" : "";
