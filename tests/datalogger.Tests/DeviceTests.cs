@@ -241,6 +241,29 @@ namespace datalogger.Tests
         }
 
         [Fact]
+        public void Serial_number_mode_with_the_font_option_sends_the_font_and_announces_its_length()
+        {
+            Ui.Run(() =>
+            {
+                using (App app = new App())
+                {
+                    app.Connected();
+                    app.Wait(() => false, 300);
+                    app.Get<TextBox>("textBox_mcu_software").Text = app.Logger.Firmware.ToString();
+                    app.Get<CheckBox>("checkBox_serial_number").Checked = true;
+                    app.Get<CheckBox>("checkBox_font").Checked = true;
+                    app.Click("button_write");
+                    using (MemoryStream font = new MemoryStream())
+                    {
+                        typeof(main_form).Assembly.GetManifestResourceStream("datalogger.Resources.ru_en_font.ttf").CopyTo(font);
+                        Assert.Equal(font.ToArray(), app.Logger.Blocks[21]);
+                    }
+                    Assert.Equal((uint)app.Logger.Blocks[21].Length, U32(app.Logger.Config, 109));
+                }
+            });
+        }
+
+        [Fact]
         public void Settings_lock_and_factory_limits_stay_shut_without_their_codes()
         {
             Ui.Run(() =>
