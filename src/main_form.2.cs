@@ -259,10 +259,9 @@ namespace datalogger
                 try
                 {
                     TimeZoneInfo localZoneInfo = TimeZoneInfo.Local;
-                    // This builds the text from the whole hours of the base offset only, with no
-                    // "+" for positive values: +8:00 gives "UTC8", +5:30 gives "UTC5", and -5:00
-                    // gives "UTC-5".
-                    comboBox_time_zone.Text = "UTC" + localZoneInfo.BaseUtcOffset.Hours.ToString();
+                    // This builds the text from the base offset, as the list entries read: +8:00
+                    // gives "UTC+8", +5:30 gives "UTC+5:30", and -5:00 gives "UTC-5".
+                    comboBox_time_zone.Text = FormatUtcOffset(localZoneInfo.BaseUtcOffset);
                     DateTime currtime = DateTime.Now;
                     bool inDaylightSavings = TimeZoneInfo.Local.IsDaylightSavingTime(currtime);
                     if (inDaylightSavings == true)
@@ -320,6 +319,16 @@ namespace datalogger
         }
 
         /// <summary>
+        /// An alarm box's number as the unit handlers write it back after the list rebuild; a box
+        /// that holds no number (empty, or only "-") keeps its text.
+        /// </summary>
+        private static string alarm_text(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value.ToString() : text;
+        }
+
+        /// <summary>
         /// CheckedChanged fires both when this button gains its check and when it loses it. The
         /// conversion only runs when it becomes checked. The list rebuild further down runs on both
         /// events and picks its range from the button's current state.
@@ -334,29 +343,35 @@ namespace datalogger
             if (radioButton_c.Checked == true)
             {
                 double variate_temp;
-                variate_temp = (Convert.ToDouble(comboBox_alarm_temp1.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp1.Text = variate_temp.ToString("0.0");
-                variate_temp = (Convert.ToDouble(comboBox_alarm_temp2.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp2.Text = variate_temp.ToString("0.0");
-                variate_temp = (Convert.ToDouble(comboBox_alarm_temp3.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp3.Text = variate_temp.ToString("0.0");
-                variate_temp = (Convert.ToDouble(comboBox_alarm_temp4.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp4.Text = variate_temp.ToString("0.0");
-                variate_temp = (Convert.ToDouble(comboBox_start_mode_temp_l.Text) - 32) * 5 / 9;
-                comboBox_start_mode_temp_l.Text = variate_temp.ToString("0.0");
-                variate_temp = (Convert.ToDouble(comboBox_start_mode_temp_h.Text) - 32) * 5 / 9;
-                comboBox_start_mode_temp_h.Text = variate_temp.ToString("0.0");
+                if (double.TryParse(comboBox_alarm_high.Text, out variate_temp))
+                    comboBox_alarm_high.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                if (double.TryParse(comboBox_alarm_temp1.Text, out variate_temp))
+                    comboBox_alarm_temp1.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                if (double.TryParse(comboBox_alarm_temp2.Text, out variate_temp))
+                    comboBox_alarm_temp2.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                // On humidity devices slots 3 and 4 hold humidity in %, which no unit switch converts.
+                if (HW_device_hum_enable == false)
+                {
+                    if (double.TryParse(comboBox_alarm_temp3.Text, out variate_temp))
+                        comboBox_alarm_temp3.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                    if (double.TryParse(comboBox_alarm_temp4.Text, out variate_temp))
+                        comboBox_alarm_temp4.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_start_mode_temp_l.Text, out variate_temp))
+                    comboBox_start_mode_temp_l.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
+                if (double.TryParse(comboBox_start_mode_temp_h.Text, out variate_temp))
+                    comboBox_start_mode_temp_h.Text = ((variate_temp - 32) * 5 / 9).ToString("0.0");
 
             }
 
             float variate_float;
-            double alarm_temp1, alarm_temp2, alarm_temp3, alarm_temp4;
+            string alarm_temp1, alarm_temp2, alarm_temp3, alarm_temp4;
             // The values are read before the lists are cleared and written back afterwards, so the
             // converted numbers survive the list rebuild.
-            alarm_temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            alarm_temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            alarm_temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            alarm_temp4 = Convert.ToDouble(comboBox_alarm_temp4.Text);
+            alarm_temp1 = alarm_text(comboBox_alarm_temp1.Text);
+            alarm_temp2 = alarm_text(comboBox_alarm_temp2.Text);
+            alarm_temp3 = alarm_text(comboBox_alarm_temp3.Text);
+            alarm_temp4 = alarm_text(comboBox_alarm_temp4.Text);
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -458,29 +473,33 @@ namespace datalogger
                 double variate_temp;
                 // This converts Celsius to Fahrenheit and rounds to one decimal, so 25 gives 77.0,
                 // 0 gives 32.0 and -40 gives -40.0.
-                variate_temp = Convert.ToDouble(comboBox_alarm_high.Text) * 9 / 5 + 32;
-                comboBox_alarm_high.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_alarm_temp1.Text) * 9 / 5 + 32;
-                comboBox_alarm_temp1.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_alarm_temp2.Text) * 9 / 5 + 32;
-                comboBox_alarm_temp2.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_alarm_temp3.Text) * 9 / 5 + 32;
-                comboBox_alarm_temp3.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_alarm_temp4.Text) * 9 / 5 + 32;
-                comboBox_alarm_temp4.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_start_mode_temp_l.Text) * 9 / 5 + 32;
-                comboBox_start_mode_temp_l.Text = variate_temp.ToString("0.0");
-                variate_temp = Convert.ToDouble(comboBox_start_mode_temp_h.Text) * 9 / 5 + 32;
-                comboBox_start_mode_temp_h.Text = variate_temp.ToString("0.0");
+                if (double.TryParse(comboBox_alarm_high.Text, out variate_temp))
+                    comboBox_alarm_high.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                if (double.TryParse(comboBox_alarm_temp1.Text, out variate_temp))
+                    comboBox_alarm_temp1.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                if (double.TryParse(comboBox_alarm_temp2.Text, out variate_temp))
+                    comboBox_alarm_temp2.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                // On humidity devices slots 3 and 4 hold humidity in %, which no unit switch converts.
+                if (HW_device_hum_enable == false)
+                {
+                    if (double.TryParse(comboBox_alarm_temp3.Text, out variate_temp))
+                        comboBox_alarm_temp3.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                    if (double.TryParse(comboBox_alarm_temp4.Text, out variate_temp))
+                        comboBox_alarm_temp4.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_start_mode_temp_l.Text, out variate_temp))
+                    comboBox_start_mode_temp_l.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
+                if (double.TryParse(comboBox_start_mode_temp_h.Text, out variate_temp))
+                    comboBox_start_mode_temp_h.Text = (variate_temp * 9 / 5 + 32).ToString("0.0");
             }
 
             float variate_float;
-            double alarm_temp1, alarm_temp2, alarm_temp3, alarm_temp4, alarm_high;
-            alarm_temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            alarm_temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            alarm_temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            alarm_temp4 = Convert.ToDouble(comboBox_alarm_temp4.Text);
-            alarm_high = Convert.ToDouble(comboBox_alarm_high.Text);
+            string alarm_temp1, alarm_temp2, alarm_temp3, alarm_temp4, alarm_high;
+            alarm_temp1 = alarm_text(comboBox_alarm_temp1.Text);
+            alarm_temp2 = alarm_text(comboBox_alarm_temp2.Text);
+            alarm_temp3 = alarm_text(comboBox_alarm_temp3.Text);
+            alarm_temp4 = alarm_text(comboBox_alarm_temp4.Text);
+            alarm_high = alarm_text(comboBox_alarm_high.Text);
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();

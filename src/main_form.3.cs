@@ -133,11 +133,11 @@ namespace datalogger
             // replaced here as well.
             this.textBox_message.Text = this.textBox_message.Text.ReplaceBracketsWithSpace();
 
-            if (this.textBox_message.Text.Length >= 100)
+            if (Encoding.Default.GetBytes(this.textBox_message.Text).Length > 100)
             {
-                // The cut happens only once the text reaches 100 characters, and it keeps the
-                // first 100 bytes in the system ANSI code page. Sixty two-byte characters are 120
-                // bytes, so the text is cut back to the first 50 of them.
+                // The cut happens once the text is over 100 bytes in the system ANSI code page, and
+                // it keeps the first 100 bytes. Sixty two-byte characters are 120 bytes, so the text
+                // is cut back to the first 50 of them.
                 this.textBox_message.Text = Encoding.Default.GetString(Encoding.Default.GetBytes(this.textBox_message.Text), 0, 100);
             }
 
@@ -357,9 +357,11 @@ namespace datalogger
             {
                 // Speak blocks until the phrase has been spoken, so the form does not respond
                 // during a notice.
-                SpeechSynthesizer sound = new SpeechSynthesizer();
-                sound.SetOutputToDefaultAudioDevice();
-                sound.Speak(str);
+                using (SpeechSynthesizer sound = new SpeechSynthesizer())
+                {
+                    sound.SetOutputToDefaultAudioDevice();
+                    sound.Speak(str);
+                }
             }
         }
 

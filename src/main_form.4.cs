@@ -1302,13 +1302,14 @@ namespace datalogger
                                                         FileStream fileTemp = new FileStream(filename, FileMode.Open);
                                                         s_cusMsg.logo_byte = new byte[fileTemp.Length];
                                                         fileTemp.Read(s_cusMsg.logo_byte, 0, s_cusMsg.logo_byte.Length);
-                                                        Image mImage = Image.FromStream(fileTemp, true);
+                                                        fileTemp.Close();
+                                                        Image mImage = Image.FromStream(new MemoryStream(s_cusMsg.logo_byte), true);
 
                                                         s_cusMsg.logo_len = (UInt32)s_cusMsg.logo_byte.Length;
                                                         s_cusMsg.logo_width = (UInt32)mImage.Width;
                                                         s_cusMsg.logo_height = (UInt32)mImage.Height;
 
-                                                        fileTemp.Close();
+                                                        mImage.Dispose();
                                                         if (s_cusMsg.logo_byte.Length > 32 * 1024 - 1)
                                                         {
                                                             MessageBox.Show("logo文件超过了最大32K!");

@@ -101,12 +101,11 @@ namespace datalogger
                             }
                         }
 
-                        // The nine barcode characters are written back into the config's
-                        // device_id. Substring needs the barcode text to hold at least nine
-                        // characters.
+                        // The barcode characters, at most nine, are written back into the
+                        // config's device_id. A serial that ends in zero bytes leaves fewer.
                         fixed (byte* hw_id = &usb_class.s_hid_config.device_id[0])
                         {
-                            for (int i = 0; i < 9; i++)
+                            for (int i = 0; i < 9 && i < textBox_barcode.Text.Length; i++)
                             {
                                 hw_id[i] = (byte)textBox_barcode.Text.Substring(i, 1).ToArray()[0];
                             }

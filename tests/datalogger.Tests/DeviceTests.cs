@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -241,7 +243,7 @@ namespace datalogger.Tests
         }
 
         [Fact]
-        public void Serial_number_mode_with_the_font_option_sends_the_font_and_announces_its_length()
+        public void Serial_number_mode_with_the_font_and_logo_options_sends_both_and_announces_the_font_length()
         {
             Ui.Run(() =>
             {
@@ -252,6 +254,11 @@ namespace datalogger.Tests
                     app.Get<TextBox>("textBox_mcu_software").Text = app.Logger.Firmware.ToString();
                     app.Get<CheckBox>("checkBox_serial_number").Checked = true;
                     app.Get<CheckBox>("checkBox_font").Checked = true;
+                    string logo = Path.Combine(app.Dir, "logo.png");
+                    using (Bitmap image = new Bitmap(24, 8))
+                        image.Save(logo, ImageFormat.Png);
+                    app.Get<CheckBox>("checkBox_setLogo").Checked = true;
+                    app.Get<TextBox>("textBox_setLogo").Text = logo;
                     app.Click("button_write");
                     using (MemoryStream font = new MemoryStream())
                     {
@@ -259,6 +266,7 @@ namespace datalogger.Tests
                         Assert.Equal(font.ToArray(), app.Logger.Blocks[21]);
                     }
                     Assert.Equal((uint)app.Logger.Blocks[21].Length, U32(app.Logger.Config, 109));
+                    Assert.Equal(File.ReadAllBytes(logo), app.Logger.Blocks[18]);
                 }
             });
         }

@@ -43,6 +43,21 @@ namespace datalogger.Tests
         }
 
         [Fact]
+        public void A_serial_shorter_than_nine_bytes_passes_the_hardware_check()
+        {
+            Ui.Run(() =>
+            {
+                using (App app = new App(attached: false))
+                {
+                    app.Logger.Serial = "HT00001";
+                    app.Logger.Attached = true;
+                    app.Click("roundButton_device_connect_status");
+                    Assert.True(app.Wait(() => app.Get<Label>("label_new_notice").Text == app.En("ok_device_state_str")));
+                }
+            });
+        }
+
+        [Fact]
         public void An_unconfigured_logger_gives_not_configured_on_Read()
         {
             Ui.Run(() =>

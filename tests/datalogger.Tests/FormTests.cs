@@ -42,14 +42,24 @@ namespace datalogger.Tests
                 {
                     ComboBox alarm = app.Get<ComboBox>("comboBox_alarm_temp1");
                     ComboBox start = app.Get<ComboBox>("comboBox_start_mode_temp_l");
+                    ComboBox high = app.Get<ComboBox>("comboBox_alarm_high");
+                    ComboBox empty = app.Get<ComboBox>("comboBox_alarm_temp2");
+                    ComboBox humidity = app.Get<ComboBox>("comboBox_alarm_temp3");
                     alarm.Text = "25";
                     start.Text = "-40";
+                    empty.Text = "";
+                    humidity.Text = "50";
                     app.Get<RadioButton>("radioButton_f").Checked = true;
                     Assert.Equal("77", alarm.Text);
                     Assert.Equal("-40.0", start.Text);
+                    Assert.Equal("46.4", high.Text);
+                    Assert.Equal("", empty.Text);
+                    Assert.Equal("50", humidity.Text);
                     Assert.Equal("℉", app.Get<Label>("label_alarm_temp_c_f1").Text);
                     app.Get<RadioButton>("radioButton_c").Checked = true;
                     Assert.Equal("25", alarm.Text);
+                    Assert.Equal(8.0, double.Parse(high.Text));
+                    Assert.Equal("50", humidity.Text);
                 }
             });
         }
@@ -66,6 +76,9 @@ namespace datalogger.Tests
                     Assert.EndsWith("remaining: 70", app.Get<Label>("label_trip_max_char_nums").Text);
                     app.Type("textBox_message", "(b)" + new string('c', 90));
                     Assert.Equal(new string('a', 30) + "b" + new string('c', 69), app.Get<TextBox>("textBox_message").Text);
+                    Assert.Equal("0", app.Get<Label>("label_message_len").Text);
+                    app.Get<TextBox>("textBox_message").Text = new string('é', 60);
+                    Assert.Equal(new string('é', 50), app.Get<TextBox>("textBox_message").Text);
                     Assert.Equal("0", app.Get<Label>("label_message_len").Text);
                 }
             });
