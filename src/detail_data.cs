@@ -792,9 +792,9 @@ namespace datalogger
                 for (int i = 0; i < list_middle.Count; i++)
                 {                    
                     // Each term is exp(-ΔH/R / T) with the usual MKT constant ΔH/R = 10000 K.
-                    // Adding 273.15 treats the reading as degrees Celsius. Example: a 25.0 reading
-                    // adds exp(-10000 / 298.15), about exp(-33.54).
-                    temp_double = temp_double + Math.Exp(-10000.0 / (list_middle[i].temp + 273.15));
+                    // A °F reading is first turned into degrees Celsius, then 273.15 is added.
+                    // Example: a 25.0°C reading adds exp(-10000 / 298.15), about exp(-33.54).
+                    temp_double = temp_double + Math.Exp(-10000.0 / ((new_all.temp_unit_c_f == "°F" ? (list_middle[i].temp - 32) / 1.8 : list_middle[i].temp) + 273.15));
 
                     if (new_all.th_temp_alarm_str == "Yes" && i != 0)
                     {
@@ -871,10 +871,11 @@ namespace datalogger
                 }
                 else
                 {             
-                    // MKT = -10000 / ln(mean of the terms) - 273.15, and 0.05 is added before the
-                    // one-decimal format. When all readings are equal, the part before the 0.05
-                    // gives back that same temperature.
-                    new_all.mkt_temp = (-10000.0 / Math.Log(temp_double / list_middle.Count) - 273.15 + 0.05).ToString("0.0");
+                    // MKT = -10000 / ln(mean of the terms) - 273.15 in degrees Celsius, turned back
+                    // into °F for a °F file. When all readings are equal, this gives back that
+                    // same temperature.
+                    double mkt = -10000.0 / Math.Log(temp_double / list_middle.Count) - 273.15;
+                    new_all.mkt_temp = (new_all.temp_unit_c_f == "°F" ? mkt * 1.8 + 32 : mkt).ToString("0.0");
                 }
 
 
@@ -2909,7 +2910,9 @@ namespace datalogger
             // Only the first file of a multi-file drop is used.
             file_path_all = files[0];
             int flag = get_csv_file(file_path_all);
-            if (flag == 0)
+            // A path that does not exist or a file without data rows leaves list_all empty, and
+            // is rejected like a file that does not parse.
+            if (flag == 0 || list_all.Count == 0)
             {
                 this.label_notice.Text = "";
                 this.label_notice.Cursor = System.Windows.Forms.Cursors.Default;
@@ -2926,8 +2929,7 @@ namespace datalogger
             new_file_droped_L_B = true;   
             label_serial.Text = label_serial_cn_en[main_form.detail_data_index] + origal_all.serial_number;
             // These need at least one reading, because Max, Min and Average throw on an empty
-            // list. That happens when the dropped path does not exist or the file has no data
-            // rows.
+            // list; the check above keeps an empty list from reaching them.
             origal_all.highest_temp =list_all.Max(p=>p.temp).ToString("0.0"); 
             origal_all.lowest_temp = list_all.Min(p => p.temp).ToString("0.0"); 
             origal_all.average_temp = list_all.Average(p => p.temp).ToString("0.0");

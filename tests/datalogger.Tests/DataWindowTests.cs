@@ -127,6 +127,35 @@ namespace datalogger.Tests
             });
         }
 
+        [Fact]
+        public void A_file_without_readings_or_a_missing_path_gets_the_file_error()
+        {
+            Open(false, (app, w, csv) =>
+            {
+                string text = File.ReadAllText(csv);
+                File.WriteAllText("empty.csv", text.Substring(0, text.IndexOf("2024-05-01")));
+                Drop(w, Path.Combine(app.Dir, "empty.csv"));
+                Drop(w, Path.Combine(app.Dir, "missing.csv"));
+                Assert.Equal(Enumerable.Repeat("MessageBoxForm: OK | " + w.file_error[1], 2), app.Dialogs);
+                Assert.Equal("", Field<Label>(w, "label_notice").Text);
+            });
+        }
+
+        [Fact]
+        public void Saving_part_of_a_fahrenheit_file_gives_its_mkt_in_fahrenheit()
+        {
+            Open(false, (app, w, csv) =>
+            {
+                File.WriteAllText(csv, File.ReadAllText(csv).Replace("Temp Unit,°C", "Temp Unit,°F"));
+                Drop(w, csv);
+                Field<DateTimePicker>(w, "start_dateTimePicker").Value = new DateTime(2024, 5, 2, 0, 0, 0);
+                Call(w, "save_button_Click", EventArgs.Empty);
+                Assert.Empty(app.Dialogs);
+                // 3.0, 25.0 and 2.5°F are -16.1, -3.9 and -16.4°C: MKT -9.6°C, which is 14.7°F.
+                Assert.Contains("14.7°F", PdfText(Saved(app, "T24050001-*.pdf")));
+            });
+        }
+
         /// <summary>
         /// Starts the program with the report fonts in its working folder, writes a logger CSV
         /// (temperature only, or with humidity for the Chinese report), opens the data window and
