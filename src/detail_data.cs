@@ -314,10 +314,9 @@ namespace datalogger
                                     {
                                         this.origal_all.th_hum_alarm_str = "Yes";
                                         // For humidity, the low limit ends at the first '%'. The
-                                        // high limit is read as exactly three characters after
-                                        // '~'.
+                                        // high limit is the rest after '~', without its '%'.
                                         this.origal_all.th_hum_alarm_rang_low = Convert.ToDouble(sArray_temp[1].Substring(0, sArray_temp[1].IndexOf('%')));
-                                        this.origal_all.th_hum_alarm_rang_high = Convert.ToDouble(sArray_temp[1].Substring(sArray_temp[1].IndexOf('~') + 1, 3));
+                                        this.origal_all.th_hum_alarm_rang_high = Convert.ToDouble(sArray_temp[1].Substring(sArray_temp[1].IndexOf('~') + 1).TrimEnd('%'));
                                         this.origal_all.th_hum_alarm_delay = sArray_temp[2];
                                         int temp_i = sArray_temp[2].IndexOf('d');
                                         if (temp_i == -1)
@@ -2856,6 +2855,8 @@ namespace datalogger
                 stream_pic.SetLength(0);
 
                 image.Save(stream_pic, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                image.Dispose();
             }
             catch
             {       
@@ -3374,9 +3375,11 @@ namespace datalogger
                        
 
                         // Humidity curve on the 0–100 scale, drawn in blue after the pens were
-                        // recoloured above.
+                        // recoloured above. It walks the same readings, so the marks are collected
+                        // afresh rather than a second time.
                         if (hum_flag == 1)
                         {
+                            mark_n = 0;
                             for (k = 0; k < list_middle.Count; k++)
                             {
                                 float temp_y;
