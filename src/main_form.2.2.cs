@@ -324,30 +324,47 @@ namespace datalogger
                 // Both radio buttons share one group, so switching units raises this handler and
                 // radioButton_f_CheckedChanged once each. Only the handler whose button became
                 // checked converts; the other one only rebuilds lists. Example: 77.0 ℉ gives (77 -
-                // 32) * 5 / 9 = 25.0 ℃.
-                c_temp = (Convert.ToDouble(comboBox_alarm_temp1.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_alarm_temp1.Text = c_temp.ToString("0.0");
-                c_temp = (Convert.ToDouble(comboBox_alarm_temp2.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_alarm_temp2.Text = c_temp.ToString("0.0");
-                c_temp = (Convert.ToDouble(comboBox_alarm_temp3.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_alarm_temp3.Text = c_temp.ToString("0.0");
-                c_temp = (Convert.ToDouble(comboBox_alarm_temp4.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_alarm_temp4.Text = c_temp.ToString("0.0");
+                // 32) * 5 / 9 = 25.0 ℃. A box holding no number, such as "" or "-", is left as it
+                // is, and so are slots 3 and 4 on humidity devices, where they hold %.
+                if (double.TryParse(comboBox_alarm_high.Text, out c_temp))
+                {
+                    comboBox_alarm_high.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_alarm_temp1.Text, out c_temp))
+                {
+                    comboBox_alarm_temp1.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_alarm_temp2.Text, out c_temp))
+                {
+                    comboBox_alarm_temp2.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
+                if (!HW_device_hum_enable && double.TryParse(comboBox_alarm_temp3.Text, out c_temp))
+                {
+                    comboBox_alarm_temp3.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
+                if (!HW_device_hum_enable && double.TryParse(comboBox_alarm_temp4.Text, out c_temp))
+                {
+                    comboBox_alarm_temp4.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
 
-                c_temp = (Convert.ToDouble(comboBox_start_mode_temp_l.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_start_mode_temp_l.Text = c_temp.ToString("0.0");
-                c_temp = (Convert.ToDouble(comboBox_start_mode_temp_h.Text) - 32.0) * 5.0 / 9.0;
-                comboBox_start_mode_temp_h.Text = c_temp.ToString("0.0");
+                if (double.TryParse(comboBox_start_mode_temp_l.Text, out c_temp))
+                {
+                    comboBox_start_mode_temp_l.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_start_mode_temp_h.Text, out c_temp))
+                {
+                    comboBox_start_mode_temp_h.Text = ((c_temp - 32.0) * 5.0 / 9.0).ToString("0.0");
+                }
             }
 
 
             // Values are read before Items.Clear so they can be written back after the lists are
             // rebuilt. They are written back with the default ToString, not "0.0", so "25.0" comes
-            // back as "25".
-            double alarm1_temp = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            double alarm2_temp = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            double alarm3_temp = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            double alarm4_temp = Convert.ToDouble(comboBox_alarm_temp4.Text);
+            // back as "25"; text that is no number is written back unchanged.
+            string alarm1_temp = plain_number(comboBox_alarm_temp1.Text);
+            string alarm2_temp = plain_number(comboBox_alarm_temp2.Text);
+            string alarm3_temp = plain_number(comboBox_alarm_temp3.Text);
+            string alarm4_temp = plain_number(comboBox_alarm_temp4.Text);
 
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
@@ -417,6 +434,14 @@ namespace datalogger
 
         }
 
+        // A number comes back in the default format, so "25.0" gives "25"; other text, such as
+        // "" or "-", comes back unchanged.
+        private static string plain_number(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value.ToString() : text;
+        }
+
         private void radioButton_c_Click(object sender, EventArgs e)
         {
 
@@ -433,34 +458,48 @@ namespace datalogger
 
             if (radioButton_f.Checked)
             {
-                // Example: 25.0 ℃ gives 25 * 9 / 5 + 32 = 77.0 ℉. This handler also converts
-                // comboBox_alarm_high, which the Celsius handler does not.
-                cf_temp = Convert.ToDouble(comboBox_alarm_high.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_alarm_high.Text = cf_temp.ToString("0.0");
+                // Example: 25.0 ℃ gives 25 * 9 / 5 + 32 = 77.0 ℉. Boxes holding no number, and
+                // slots 3 and 4 on humidity devices, are left as they are, as in the ℃ handler.
+                if (double.TryParse(comboBox_alarm_high.Text, out cf_temp))
+                {
+                    comboBox_alarm_high.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
 
-                cf_temp = Convert.ToDouble(comboBox_alarm_temp1.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_alarm_temp1.Text = cf_temp.ToString("0.0");
-                cf_temp = Convert.ToDouble(comboBox_alarm_temp2.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_alarm_temp2.Text = cf_temp.ToString("0.0");
-                cf_temp = Convert.ToDouble(comboBox_alarm_temp3.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_alarm_temp3.Text = cf_temp.ToString("0.0");
-                cf_temp = Convert.ToDouble(comboBox_alarm_temp4.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_alarm_temp4.Text = cf_temp.ToString("0.0");
+                if (double.TryParse(comboBox_alarm_temp1.Text, out cf_temp))
+                {
+                    comboBox_alarm_temp1.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_alarm_temp2.Text, out cf_temp))
+                {
+                    comboBox_alarm_temp2.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
+                if (!HW_device_hum_enable && double.TryParse(comboBox_alarm_temp3.Text, out cf_temp))
+                {
+                    comboBox_alarm_temp3.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
+                if (!HW_device_hum_enable && double.TryParse(comboBox_alarm_temp4.Text, out cf_temp))
+                {
+                    comboBox_alarm_temp4.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
 
-                cf_temp = Convert.ToDouble(comboBox_start_mode_temp_l.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_start_mode_temp_l.Text = cf_temp.ToString("0.0");
-                cf_temp = Convert.ToDouble(comboBox_start_mode_temp_h.Text) * 9.0 / 5.0 + 32.0;
-                comboBox_start_mode_temp_h.Text = cf_temp.ToString("0.0");
+                if (double.TryParse(comboBox_start_mode_temp_l.Text, out cf_temp))
+                {
+                    comboBox_start_mode_temp_l.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
+                if (double.TryParse(comboBox_start_mode_temp_h.Text, out cf_temp))
+                {
+                    comboBox_start_mode_temp_h.Text = (cf_temp * 9.0 / 5.0 + 32.0).ToString("0.0");
+                }
 
             }
 
 
-            double alarm1_temp = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            double alarm2_temp = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            double alarm3_temp = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            double alarm4_temp = Convert.ToDouble(comboBox_alarm_temp4.Text);
+            string alarm1_temp = plain_number(comboBox_alarm_temp1.Text);
+            string alarm2_temp = plain_number(comboBox_alarm_temp2.Text);
+            string alarm3_temp = plain_number(comboBox_alarm_temp3.Text);
+            string alarm4_temp = plain_number(comboBox_alarm_temp4.Text);
 
-            double alarm_high = Convert.ToDouble(comboBox_alarm_high.Text);
+            string alarm_high = plain_number(comboBox_alarm_high.Text);
 
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();

@@ -16,7 +16,7 @@ namespace datalogger
         /// </summary>
         private void textBox_message_TextChanged(object sender, EventArgs e)
         {
-            if (textBox_message.Text.Length >= 100)
+            if (Encoding.Default.GetBytes(textBox_message.Text).Length > 100)
             {
                 textBox_message.Text = Encoding.Default.GetString(Encoding.Default.GetBytes(textBox_message.Text), 0, 100);
             }
@@ -189,11 +189,17 @@ namespace datalogger
             }
             // The button stays disabled while configuring because device_config calls
             // Application.DoEvents, which could otherwise deliver a second click and start an
-            // overlapping run.
+            // overlapping run. It is enabled again even when device_config throws.
             button_write.Enabled = false;
-            device_config();
-            f = 1;
-            button_write.Enabled = true;
+            try
+            {
+                device_config();
+                f = 1;
+            }
+            finally
+            {
+                button_write.Enabled = true;
+            }
             button_write.Focus();
             if (f == 0)
             {
@@ -208,9 +214,11 @@ namespace datalogger
         {
             if (checkBox_sound.Checked)
             {
-                SpeechSynthesizer player = new SpeechSynthesizer();
-                player.SetOutputToDefaultAudioDevice();
-                player.Speak(str);
+                using (SpeechSynthesizer player = new SpeechSynthesizer())
+                {
+                    player.SetOutputToDefaultAudioDevice();
+                    player.Speak(str);
+                }
             }
         }
         public void device_config()

@@ -113,11 +113,11 @@ namespace datalogger
                         }
                     }
 
-                    // Copies the barcode back into the config's device_id. Substring requires the
-                    // text to hold at least 9 characters.
+                    // Copies the barcode back into the config's device_id. A barcode shorter than
+                    // 9 characters is padded with zero bytes.
                     for (int i = 0; i < 9; i++)
                     {
-                        usb_class.s_hid_config.device_id[i] = (byte)textBox_barcode.Text.Substring(i, 1).ToArray()[0];
+                        usb_class.s_hid_config.device_id[i] = (byte)textBox_barcode.Text.PadRight(9, '\0').Substring(i, 1).ToArray()[0];
                     }
                 }
             }
@@ -269,7 +269,7 @@ namespace datalogger
                         label_device_time.Text = "20" + usb_class.s_hid_read.s_rtc.year.ToString("00") + "-" + usb_class.s_hid_read.s_rtc.month.ToString("00") + "-" + usb_class.s_hid_read.s_rtc.day.ToString("00") + " " + usb_class.s_hid_read.s_rtc.hour.ToString("00") + ":" + usb_class.s_hid_read.s_rtc.min.ToString("00") + ":" + usb_class.s_hid_read.s_rtc.sec.ToString("00");
                         // An out-of-range clock only colours the label; it does not fail the
                         // device.
-                        if ((usb_class.s_hid_read.s_rtc.year > 99) || (usb_class.s_hid_read.s_rtc.month > 12) || (usb_class.s_hid_read.s_rtc.day > 31) || (usb_class.s_hid_read.s_rtc.hour > 24) || (usb_class.s_hid_read.s_rtc.min > 60) || (usb_class.s_hid_read.s_rtc.sec > 60))
+                        if ((usb_class.s_hid_read.s_rtc.year > 99) || (usb_class.s_hid_read.s_rtc.month == 0) || (usb_class.s_hid_read.s_rtc.month > 12) || (usb_class.s_hid_read.s_rtc.day == 0) || (usb_class.s_hid_read.s_rtc.day > 31) || (usb_class.s_hid_read.s_rtc.hour > 23) || (usb_class.s_hid_read.s_rtc.min > 59) || (usb_class.s_hid_read.s_rtc.sec > 59))
                         {
                             label_device_time.BackColor = Color.FromArgb(255, 3, 32);
                         }
@@ -491,7 +491,7 @@ namespace datalogger
                         // Rebuilt only after a successful read; it was cleared at the start, so a
                         // failed read leaves it empty. The fields are volts, °C, low limit, high
                         // limit, and a trailing comma.
-                        temp_vol_tmp = (Convert.ToDouble(usb_class.s_hid_read.vol) / 100).ToString() + "," + (Convert.ToDouble(usb_class.s_hid_read.temp) / 10).ToString() + "," + this.textBox_device_temp_low.Text + "," + this.textBox_device_temp_high.Text + ",";
+                        temp_vol_tmp = (Convert.ToDouble(usb_class.s_hid_read.vol) / 100).ToString() + "," + (Convert.ToDouble(temp_tmp) / 10).ToString() + "," + this.textBox_device_temp_low.Text + "," + this.textBox_device_temp_high.Text + ",";
 
                         if (checkBox_serial_number.Checked == true)
                         {

@@ -103,6 +103,7 @@ namespace datalogger
                     }
                     else
                     {
+                        comboBox_start_mode_temp_l.BackColor = Color.White;
                         //------------------------------------------------
                         starttemp = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
                         // The allowed range depends on the unit selected: Celsius limits when
@@ -453,8 +454,7 @@ namespace datalogger
                 {
                     // The same block is repeated for alarms 1 to 4. Each one requires a delay,
                     // cuts the delay to four characters and requires a threshold. When a threshold
-                    // is filled in, the shared comboBox_alarm_high is set to white, not the
-                    // alarm's own threshold box.
+                    // is filled in, the alarm's own threshold box is set to white.
                     Int16 check1;
 
                     if (comboBox_alarm_delay1.Text == "")
@@ -484,7 +484,7 @@ namespace datalogger
                     }
                     if (check1 == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp1.BackColor = Color.White;
                     }
 
                 }
@@ -520,7 +520,7 @@ namespace datalogger
                     }
                     if (check2 == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp2.BackColor = Color.White;
                     }
 
                 }
@@ -555,7 +555,7 @@ namespace datalogger
                     }
                     if (check3 == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp3.BackColor = Color.White;
                     }
 
                 }
@@ -590,7 +590,7 @@ namespace datalogger
                     }
                     if (check4 == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp4.BackColor = Color.White;
                     }
 
                 }
@@ -656,8 +656,10 @@ namespace datalogger
                         comboBox_alarm_low_hum.Select(comboBox_alarm_low_hum.Text.Length, 0);
                     }
 
-                    // Compares the values read before the clamps above. Equal limits count as an
-                    // error: the low limit must be strictly below the high one.
+                    // Re-read after clamping so the comparison uses the corrected values. Equal
+                    // limits count as an error: the low limit must be strictly below the high one.
+                    hhum1 = Convert.ToDouble(comboBox_alarm_high_hum.Text);
+                    lhum1 = Convert.ToDouble(comboBox_alarm_low_hum.Text);
                     if (lhum1 >= hhum1)
                     {
                         comboBox_alarm_high_hum.BackColor = Color.Red;
@@ -921,6 +923,7 @@ namespace datalogger
                             msgbox_str_select = Notice_device_format_flash_select_str[worldwide_index];
                             msgbox_int_back = false;
                             pForm2.ShowDialog();
+                            pForm2.Dispose();
                             auto_config_flag = false;
                             if (msgbox_int_back)
                             {

@@ -704,12 +704,14 @@ namespace datalogger
                 label_auto_config.Enabled = flag;
                 checkBox_auto_config.Enabled = flag;
                 label_open_detect.Enabled = flag;
+                checkBox_open_detect.Enabled = flag;
             }
             else
             {
                 checkBox_manual_stop_enable.Enabled = true;
                 checkBox_restart_enable.Enabled = true;
                 checkBox_auto_config.Enabled = true;
+                checkBox_open_detect.Enabled = true;
                 label_manual_stop.Enabled = checkBox_manual_stop_enable.Checked;
                 label_restart.Enabled = checkBox_restart_enable.Checked;
                 label_auto_config.Enabled = checkBox_auto_config.Checked;
@@ -774,6 +776,7 @@ namespace datalogger
             msgbox_Error_title_str = title_string;
             msgbox_Error_button_str = button_str;
             msgboxError.ShowDialog();
+            msgboxError.Dispose();
         }
 
         private void main_form_Shown(object sender, EventArgs e)
