@@ -236,7 +236,7 @@ namespace datalogger
          	cb.ShowText("Allelin certifies that the product mentioned hereafter have been thoroughly");
          	else if (radioButton_evvifene.Checked)	
          	cb.ShowText("Evvifene certifies that the product mentioned hereafter have been thoroughly");
-         	else if (radioButton_zx_SSP.Checked)	
+         	else if (radioButton_zx_SSP.Checked || radioButton_s2.Checked)	
          	cb.ShowText("Lab certifies that the product mentioned hereafter have been thoroughly");
          	else if (radioButton_ET20.Checked)	
          	cb.ShowText("LORROVIK certifies that the product mentioned hereafter have been thoroughly");

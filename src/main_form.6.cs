@@ -595,11 +595,11 @@ namespace datalogger
             }
 
 
-            // Voltage is in hundredths of a volt, so 305 means 3.05 V. The CSV holds voltage, raw
-            // temp divided by 10, and the low and high limits, each followed by a comma.
+            // Voltage is in hundredths of a volt, so 305 means 3.05 V. The CSV holds voltage, the
+            // signed temp divided by 10, and the low and high limits, each followed by a comma.
             battery_vol = usb_class.s_hid_read.vol;
             temp_vol_tmp = (Convert.ToDouble(usb_class.s_hid_read.vol)/100).ToString() + ","      //客户回传数据
-                         + (Convert.ToDouble(usb_class.s_hid_read.temp)/10).ToString() + ","      //温度
+                         + (Convert.ToDouble(tmp_temp)/10).ToString() + ","      //温度
                          + textBox_device_temp_low.Text + "," + textBox_device_temp_high.Text + ",";  //温度上下限
 
 

@@ -371,6 +371,13 @@ namespace datalogger
             {
                 return null;
             }
+            // A library already loaded from its bytes is handed back, so all its requests share one
+            // copy and its types stay compatible.
+            Assembly loaded;
+            if (embedded_assemblies.TryGetValue(dllName, out loaded))
+            {
+                return loaded;
+            }
             // A new ResourceManager is built on every call. The base name comes from this form's
             // namespace, so moving the class to another namespace breaks the lookup.
             System.Resources.ResourceManager resourceManager = new System.Resources.ResourceManager(GetType().Namespace + ".Properties.Resources", Assembly.GetExecutingAssembly());
@@ -385,7 +392,11 @@ namespace datalogger
             }
             // An assembly loaded from bytes has no file location, so code in it that reads its own
             // Location gets an empty string.
-            return Assembly.Load(assemblyBytes);
+            loaded = Assembly.Load(assemblyBytes);
+            embedded_assemblies[dllName] = loaded;
+            return loaded;
         }
+
+        private static readonly System.Collections.Generic.Dictionary<string, Assembly> embedded_assemblies = new System.Collections.Generic.Dictionary<string, Assembly>();
     }
 }

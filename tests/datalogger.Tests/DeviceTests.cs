@@ -49,6 +49,7 @@ namespace datalogger.Tests
             {
                 using (App app = new App())
                 {
+                    app.Logger.Temperature = -5;
                     app.Connected();
                     app.Get<ComboBox>("comboBox_interval").Text = "5";
                     app.Get<ComboBox>("comboBox_start_delay").Text = "2";
@@ -84,6 +85,7 @@ namespace datalogger.Tests
                     Assert.StartsWith("HT0000001,60,5Min,10Day,2Min,UTC+8,", File.ReadAllText("last.csv"));
                     Assert.Contains(",1234,adj disable,", File.ReadAllText("last.csv"));
                     Assert.Equal(2, File.ReadAllLines("record.csv").Length);
+                    Assert.Matches(",HT0000001,[0-9.]+,-5,", File.ReadAllLines("record.csv")[1]);
                 }
             });
         }
@@ -205,9 +207,12 @@ namespace datalogger.Tests
                         File.Copy(image, Directory.GetCurrentDirectory() + "\\" + image);
                     }
                     app.Get<CheckBox>("checkBox_zhengShu_write").Checked = true;
+                    app.Get<RadioButton>("radioButton_s2").Checked = true;
                     app.Submit();
                     byte[] pdf = File.ReadAllBytes("coc.pdf");
                     Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+                    string page = Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(pdf).GetPageContent(1));
+                    Assert.Contains("(Lab certifies that the product", page);
                     Assert.Equal(pdf, app.Logger.Blocks[17]);
                     Assert.Equal((uint)app.Logger.Blocks[17].Length, U32(app.Logger.Config, 113));
                 }
