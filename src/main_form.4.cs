@@ -469,10 +469,11 @@ namespace datalogger
                                                         // 29 wake-ups at 60 s. This uses time_now from the
                                                         // zone switch, so the picker value is compared in
                                                         // the chosen zone's wall-clock time, and this step
-                                                        // must stay after that switch.
+                                                        // must stay after that switch. A picker time already
+                                                        // past starts at once.
                                                         a = dateTimePicker_t.Value.Ticks - (dateTimePicker_t.Value.Ticks % 10000000);
                                                         b = time_now.Ticks - (time_now.Ticks % 10000000);
-                                                        usb_class.s_hid_config.start_delay_multi = (ushort)(((a - b) / 10000000) / usb_class.s_hid_config.wakeup_interval_sec);
+                                                        usb_class.s_hid_config.start_delay_multi = (ushort)Math.Max(0, ((a - b) / 10000000) / usb_class.s_hid_config.wakeup_interval_sec);
                                                     }
 
                                                 }
@@ -959,11 +960,12 @@ namespace datalogger
                                                 // the seconds between records. For example, 30 days
                                                 // is 2,592,000 s; with record_multi 5 and a 60 s
                                                 // wake-up, that gives 2,592,000 / 300 = 8640 points.
-                                                // The result is capped at HW_max_points. If the
+                                                // The result is capped at HW_max_points before it
+                                                // is narrowed to 16 bits. If the
                                                 // interval is shorter than the wake-up interval,
                                                 // record_multi becomes 0 and this division throws;
                                                 // the catch below then returns 0.
-                                                usb_class.s_hid_config.record_points = (ushort)((usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec)));
+                                                usb_class.s_hid_config.record_points = (ushort)Math.Min(usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec), HW_max_points);
 
                                                 if (usb_class.s_hid_config.record_points > HW_max_points)
                                                 {
@@ -1077,13 +1079,13 @@ namespace datalogger
 
                                                     for (i = 0; i < temp_b.Length; i++)
                                                     {
-                                                        // In the windows-1252 path, bytes above 128 become a
+                                                        // In the windows-1252 path, bytes above 127 become a
                                                         // backslash followed by three octal digits. For
                                                         // example, é is 0xE9 = 233 = octal 351 and is
                                                         // written as the four bytes \351. All other bytes
                                                         // are copied unchanged. m_flag records that at least
                                                         // one escape was written.
-                                                        if (temp_b[i] > 128)
+                                                        if (temp_b[i] > 127)
                                                         {
                                                             m_flag = 1;
                                                             Message_buf[m_word1++] = Convert.ToByte('\\');//转义字符

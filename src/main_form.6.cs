@@ -368,10 +368,10 @@ namespace datalogger
             {
                 label_device_time.Text = "20" + usb_class.s_hid_read.s_rtc.year.ToString("00") + "-" + usb_class.s_hid_read.s_rtc.month.ToString("00") + "-" + usb_class.s_hid_read.s_rtc.day.ToString("00") + " " +
                   usb_class.s_hid_read.s_rtc.hour.ToString("00") + ":" + usb_class.s_hid_read.s_rtc.min.ToString("00") + ":" + usb_class.s_hid_read.s_rtc.sec.ToString("00");
-                // Values up to 99, 12, 31, 24, 60 and 60 pass. Only values above these are
-                // highlighted.
-                if ((usb_class.s_hid_read.s_rtc.year > 99) || (usb_class.s_hid_read.s_rtc.month > 12) || (usb_class.s_hid_read.s_rtc.day > 31) || (usb_class.s_hid_read.s_rtc.hour > 24) ||
-                     (usb_class.s_hid_read.s_rtc.min > 60) || (usb_class.s_hid_read.s_rtc.sec > 60))
+                // Values up to 99, 12, 31, 23, 59 and 59 pass, with month and day from 1. Others
+                // are highlighted.
+                if ((usb_class.s_hid_read.s_rtc.year > 99) || (usb_class.s_hid_read.s_rtc.month == 0) || (usb_class.s_hid_read.s_rtc.month > 12) || (usb_class.s_hid_read.s_rtc.day == 0) || (usb_class.s_hid_read.s_rtc.day > 31) || (usb_class.s_hid_read.s_rtc.hour > 23) ||
+                     (usb_class.s_hid_read.s_rtc.min > 59) || (usb_class.s_hid_read.s_rtc.sec > 59))
                 {
                     label_device_time.BackColor = System.Drawing.Color.FromArgb(255, 3, 32);
                 }

@@ -101,6 +101,7 @@ namespace datalogger
                         // min+1..max. Two values clamped at the same end therefore stay one degree
                         // apart: with a maximum of 60, a low of 80 becomes 59 and a high of 80
                         // becomes 60.
+                        comboBox_start_mode_temp_l.BackColor = Color.White;
                         dd1 = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
 
                         if (radioButton_c.Checked)

@@ -883,6 +883,7 @@ namespace datalogger
             msgbox_Error_title_str = title_string;
             msgbox_Error_button_str = button_str;
             error_dialog.ShowDialog();
+            error_dialog.Dispose();
         }
 
         private void main_form_Shown(object sender, EventArgs e)

@@ -762,7 +762,7 @@ namespace datalogger
 
         private void checkBox_oneSec_CheckedChanged(object sender, EventArgs e)
         {
-            set_worldwide("en");
+            set_worldwide(worldwide);
         }
 
         private void checkBox_shadow_CheckedChanged(object sender, EventArgs e)
@@ -945,9 +945,9 @@ namespace datalogger
                     if (isDaylightSaving)
                     {
                         // dst == 1   IsDaylightSaving == 1
-                        if (comboBox_time_zone.SelectedIndex == 0)
+                        if (comboBox_time_zone.SelectedIndex == comboBox_time_zone.Items.Count - 1)
                         {
-                            comboBox_time_zone.SelectedIndex = comboBox_time_zone.Items.Count - 1;
+                            comboBox_time_zone.SelectedIndex = 0;
                             return;
                         }
                         for (int i = 0; i < comboBox_time_zone.Items.Count; i++)
@@ -968,9 +968,9 @@ namespace datalogger
                     if (isDaylightSaving)
                     {
                         // dst == 0   IsDaylightSaving == 1
-                        if (comboBox_time_zone.SelectedIndex == comboBox_time_zone.Items.Count - 1)
+                        if (comboBox_time_zone.SelectedIndex == 0)
                         {
-                            comboBox_time_zone.SelectedIndex = 0;
+                            comboBox_time_zone.SelectedIndex = comboBox_time_zone.Items.Count - 1;
                             return;
                         }
                         for (int i = 0; i < comboBox_time_zone.Items.Count; i++)
