@@ -960,12 +960,12 @@ namespace datalogger
                                                 // the seconds between records. For example, 30 days
                                                 // is 2,592,000 s; with record_multi 5 and a 60 s
                                                 // wake-up, that gives 2,592,000 / 300 = 8640 points.
-                                                // The result is capped at HW_max_points before it
-                                                // is narrowed to 16 bits. If the
+                                                // The quotient is held at 65535 as it is narrowed to
+                                                // 16 bits, then capped at HW_max_points. If the
                                                 // interval is shorter than the wake-up interval,
                                                 // record_multi becomes 0 and this division throws;
                                                 // the catch below then returns 0.
-                                                usb_class.s_hid_config.record_points = (ushort)Math.Min(usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec), HW_max_points);
+                                                usb_class.s_hid_config.record_points = (ushort)Math.Min(usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec), ushort.MaxValue);
 
                                                 if (usb_class.s_hid_config.record_points > HW_max_points)
                                                 {
