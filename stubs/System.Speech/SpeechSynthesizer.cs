@@ -22,7 +22,7 @@ namespace System.Speech.Synthesis
     }
 }
 
-// main_form.8.2.cs names this namespace in a using directive and uses nothing from it; a
+// main_form.Designer.Part2.cs names this namespace in a using directive and uses nothing from it; a
 // namespace exists in an assembly only through a type, so it holds this one.
 namespace System.Speech.AudioFormat
 {
