@@ -9,12 +9,6 @@ namespace HID
     {
         C_CMD_READ_HW_DATA = 19
     }
-
-    public enum commands
-    {
-        READ_HW_DATA = 0,
-        BUNDLE_CMD = 50
-    }
 }
 
 namespace datalogger

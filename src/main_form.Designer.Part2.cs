@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
-using System.Speech.AudioFormat;
 
 
 namespace datalogger

@@ -1006,7 +1006,7 @@ namespace datalogger
             textBox_udisk.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             textBox_udisk.Location = new System.Drawing.Point(194, 54);
             textBox_udisk.Margin = new System.Windows.Forms.Padding(4);
-            textBox_udisk.MaxLength = datalogger.main_form.DBT_DEVICEARRIVAL;
+            textBox_udisk.MaxLength = 32768;
             textBox_udisk.Name = "textBox_udisk";
             textBox_udisk.Size = new System.Drawing.Size(416, 31);
             textBox_udisk.TabIndex = 220;
@@ -1018,7 +1018,7 @@ namespace datalogger
             textBox_companyName.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             textBox_companyName.Location = new System.Drawing.Point(194, 94);
             textBox_companyName.Margin = new System.Windows.Forms.Padding(4);
-            textBox_companyName.MaxLength = datalogger.main_form.DBT_DEVICEARRIVAL;
+            textBox_companyName.MaxLength = 32768;
             textBox_companyName.Name = "textBox_companyName";
             textBox_companyName.Size = new System.Drawing.Size(416, 31);
             textBox_companyName.TabIndex = 221;
@@ -1030,7 +1030,7 @@ namespace datalogger
             textBox_companyUrl.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             textBox_companyUrl.Location = new System.Drawing.Point(194, 135);
             textBox_companyUrl.Margin = new System.Windows.Forms.Padding(4);
-            textBox_companyUrl.MaxLength = datalogger.main_form.DBT_DEVICEARRIVAL;
+            textBox_companyUrl.MaxLength = 32768;
             textBox_companyUrl.Name = "textBox_companyUrl";
             textBox_companyUrl.Size = new System.Drawing.Size(416, 31);
             textBox_companyUrl.TabIndex = 222;
@@ -1042,7 +1042,7 @@ namespace datalogger
             textBox_heading.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             textBox_heading.Location = new System.Drawing.Point(194, 176);
             textBox_heading.Margin = new System.Windows.Forms.Padding(4);
-            textBox_heading.MaxLength = datalogger.main_form.DBT_DEVICEARRIVAL;
+            textBox_heading.MaxLength = 32768;
             textBox_heading.Name = "textBox_heading";
             textBox_heading.Size = new System.Drawing.Size(416, 31);
             textBox_heading.TabIndex = 223;

@@ -115,11 +115,6 @@ namespace datalogger
         }
     }
 
-    public enum productBox_item_num
-    {
-        C_HARDWARE_ITEM_NUM_72 = 72
-    }
-
     /// <summary>The form's character rules, for callers outside it.</summary>
     public static class normal_code
     {

@@ -27,7 +27,7 @@ namespace datalogger
         public unsafe int hardware_check()
         {
             int usb_type = 0;
-            byte torralin_data = 0x0;
+            byte id_byte = 0x0;
             byte[] data_in = new byte[65];
             UInt16 usb_read_serial_number_flag = 0;
             // Cleared first so that an early return leaves it empty.
@@ -35,10 +35,10 @@ namespace datalogger
 
             if (checkBox_serial_number.Checked == true)
             {
-                torralin_data = (byte)CMD.C_CMD_READ_HW_DATA;
+                id_byte = (byte)CMD.C_CMD_READ_HW_DATA;
                 usb_type = write_data_to_device(16, data_in,
-                          (uint)commands.BUNDLE_CMD,
-                          (uint)commands.READ_HW_DATA, torralin_data);
+                          50,
+                          0, id_byte);
 
                 // In serial-number mode the read is accepted on usb_type alone, without looking at
                 // the serial bytes.
@@ -51,10 +51,10 @@ namespace datalogger
                 // for about 3 s.
                 for (int i = 0; i < 3; i++)
                 {
-                    torralin_data = (byte)CMD.C_CMD_READ_HW_DATA;
+                    id_byte = (byte)CMD.C_CMD_READ_HW_DATA;
                     usb_type = write_data_to_device(16, data_in,
-                              (uint)commands.BUNDLE_CMD,
-                              (uint)commands.READ_HW_DATA, torralin_data);
+                              50,
+                              0, id_byte);
 
                     if (usb_type != 0)
                     {
@@ -84,11 +84,11 @@ namespace datalogger
                 {
                     if (checkBox_serial_number.Checked == false)
                     {
-                        // torralin_data is reused here to hold the first serial byte. The humidity
-                        // range check further down compares it with item number 72, so this
+                        // id_byte is reused here to hold the first serial byte. The humidity
+                        // range check further down compares it with 'H', so this
                         // assignment must stay before that check. In serial-number mode it keeps
                         // the command value instead.
-                        torralin_data = (*tmp_str);
+                        id_byte = (*tmp_str);
                         textBox_barcode.Text = "";
                         // Exactly nine bytes are copied, one char each. A zero byte clears what
                         // has been gathered so far, so only the bytes after the last zero remain.
@@ -418,11 +418,11 @@ namespace datalogger
                tmp_temp = usb_class.s_hid_read.temp;
             }
 
-            label_temp_now.Text = ((float)tmp_temp / 10.0f).ToString("00.0") + " ℃";
+            label_temp_now.Text = (tmp_temp / 10.0f).ToString("00.0") + " ℃";
             if (HW_device_hum_enable == true)
             {
                 label_hum_now.Visible = true;
-                label_hum_now.Text = ((float)usb_class.s_hid_read.hum / 10.0f).ToString("00.0") + "%RH";
+                label_hum_now.Text = (usb_class.s_hid_read.hum / 10.0f).ToString("00.0") + "%RH";
             }
             else
             {
@@ -431,7 +431,7 @@ namespace datalogger
 
             if (checkBox_serial_number.Checked == true)
             {
-                label_device_temp.Text = ((float)tmp_temp / 10.0f).ToString("00.0") + " ℃";
+                label_device_temp.Text = (tmp_temp / 10.0f).ToString("00.0") + " ℃";
                 int t1, t2;
                 // The limits are entered in degrees and scaled by 10 to match the tenths from the
                 // device; 25.5 becomes 255. The comparison is strict, so a reading equal to a
@@ -519,10 +519,10 @@ namespace datalogger
             }
             else
             {
-                // The humidity range is checked only outside serial-number mode, for item number
-                // 72 with the temperature-humidity serial head. In every other case humidity is
-                // never reported as a fault.
-                if ((torralin_data == (byte)productBox_item_num.C_HARDWARE_ITEM_NUM_72) && (HW_device_type == HW_Temp_Hum_Serial_Head))
+                // The humidity range is checked only outside serial-number mode, for a serial
+                // starting with 'H' and the temperature-humidity serial head. In every other case
+                // humidity is never reported as a fault.
+                if ((id_byte == 'H') && (HW_device_type == HW_Temp_Hum_Serial_Head))
                 {
                     hum_error_status = false;
 
@@ -552,7 +552,7 @@ namespace datalogger
             {
                 if (HW_device_hum_enable == true)
                 {
-                    label_device_hum.Text = ((float)usb_class.s_hid_read.hum / 10.0f).ToString("00.0") + " %";
+                    label_device_hum.Text = (usb_class.s_hid_read.hum / 10.0f).ToString("00.0") + " %";
                     int t1, t2;
                     t1 = (int)(Convert.ToDouble(textBox_device_hum_low.Text) * 10.0d);
                     t2 = (int)(Convert.ToDouble(textBox_device_hum_high.Text) * 10.0d);
@@ -605,7 +605,7 @@ namespace datalogger
 
             if (checkBox_serial_number.Checked == true)
             {
-                label_device_voltage.Text = ((float)battery_vol / 100.0f).ToString("0.00") + " V";
+                label_device_voltage.Text = (battery_vol / 100.0f).ToString("0.00") + " V";
 
                 int t1, t2;
                 // Voltage limits are scaled by 100 and compared strictly, like temperature.
@@ -883,11 +883,11 @@ namespace datalogger
                     {                        
                         label_utcx.Text = (DateTime.UtcNow).ToString();
                         
-                        string tmpss = "20" + usb_class.s_hid_read.factory_year.ToString("00") +
+                        string factory_date_str = "20" + usb_class.s_hid_read.factory_year.ToString("00") +
                                        usb_class.s_hid_read.factory_month.ToString("00") +
                                        usb_class.s_hid_read.factory_day.ToString("00");
                         String format = "yyyyMMdd";
-                        DateTime result = DateTime.ParseExact(tmpss, format, provider);
+                        DateTime result = DateTime.ParseExact(factory_date_str, format, provider);
      
                         // Ticks are 10,000,000 per second. Both values are cut to whole minutes in
                         // seconds, and dividing by 60*60*24 later gives whole days.

@@ -22,13 +22,3 @@ namespace System.Speech.Synthesis
     }
 }
 
-// main_form.Designer.Part2.cs names this namespace in a using directive and uses nothing from it; a
-// namespace exists in an assembly only through a type, so it holds this one.
-namespace System.Speech.AudioFormat
-{
-    public enum AudioBitsPerSample
-    {
-        Eight = 8,
-        Sixteen = 16
-    }
-}
