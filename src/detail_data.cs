@@ -1468,7 +1468,7 @@ namespace datalogger
 						for (; j < new_all.trip_info.Length; j++)
 						{
                             sb.Append(new_all.trip_info[j]);
-                            int code = (int)new_all.trip_info[j]; 
+                            int code = new_all.trip_info[j]; 
                             if(code>0x4E00&&code<0x9FA5)  //Unicode编码范围  
                            {   
                                temp_l = temp_l + 2;
@@ -2038,7 +2038,7 @@ namespace datalogger
 						cb.EndText();
 
 
-						int kkkk = 0;
+						int reading_index = 0;
 						// One iteration per table page. num_page also counts the summary page,
 						// hence the - 1.
 						for (int i = 0; i < num_page - 1; i++)
@@ -2118,8 +2118,8 @@ namespace datalogger
 									// table page), column l and row row: 600 readings per page and
 									// 100 per column. Example: i 1, l 2, row 5 gives index 805.
 									// Rows are 7 points apart, from y 758 down to 65.
-									kkkk = i * 600 + l * 100 + row;
-									if (kkkk < list_middle.Count)
+									reading_index = i * 600 + l * 100 + row;
+									if (reading_index < list_middle.Count)
 									{
                                         cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                                         // Out-of-range colouring (red above, blue below) applies
@@ -2128,33 +2128,33 @@ namespace datalogger
                                         // that colour.
                                         if (hum_flag != 1 && new_all.th_temp_alarm_str == "Yes")
                                         {
-                                            if (list_middle[kkkk].temp > new_all.th_temp_alarm_rang_high)
+                                            if (list_middle[reading_index].temp > new_all.th_temp_alarm_rang_high)
                                             {
                                                 cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                                             }
-                                            else if (list_middle[kkkk].temp < new_all.th_temp_alarm_rang_low)
+                                            else if (list_middle[reading_index].temp < new_all.th_temp_alarm_rang_low)
                                             {
                                                 cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
                                             }
                                         }
-                                        if (list_middle[kkkk].marked != "")
+                                        if (list_middle[reading_index].marked != "")
 										{
 											cb.SetRgbColorFill(0, 200, 18);
 										}
 
 										
-										temp_dt = DateTime.Parse(list_middle[kkkk].date + " " + list_middle[kkkk].time);
+										temp_dt = DateTime.Parse(list_middle[reading_index].date + " " + list_middle[reading_index].time);
 
 										if (hum_flag == 1)
 										{
 
-											cb.ShowText((temp_dt.Year - 2000).ToString("00")  + '/'+ temp_dt.Month.ToString("00") + '/' + temp_dt.Day.ToString("00") + " " + temp_dt.Hour.ToString("00") + ":" + temp_dt.Minute.ToString("00") + ":" + temp_dt.Second.ToString("00")+"    " + list_middle[kkkk].temp.ToString("0.0"));
+											cb.ShowText((temp_dt.Year - 2000).ToString("00")  + '/'+ temp_dt.Month.ToString("00") + '/' + temp_dt.Day.ToString("00") + " " + temp_dt.Hour.ToString("00") + ":" + temp_dt.Minute.ToString("00") + ":" + temp_dt.Second.ToString("00")+"    " + list_middle[reading_index].temp.ToString("0.0"));
 											cb.SetTextMatrix(135 + 80 * l, 765 - 7 * (row + 1));
-											cb.ShowText(list_middle[kkkk].hum.ToString("0.0"));
+											cb.ShowText(list_middle[reading_index].hum.ToString("0.0"));
 										}
 										else
 										{
-											cb.ShowText((temp_dt.Year - 2000).ToString("00")  + '/'+ temp_dt.Month.ToString("00") + '/' + temp_dt.Day.ToString("00") + " " + temp_dt.Hour.ToString("00") + ":" + temp_dt.Minute.ToString("00") + ":" + temp_dt.Second.ToString("00") + "   " + list_middle[kkkk].temp.ToString("0.0"));
+											cb.ShowText((temp_dt.Year - 2000).ToString("00")  + '/'+ temp_dt.Month.ToString("00") + '/' + temp_dt.Day.ToString("00") + " " + temp_dt.Hour.ToString("00") + ":" + temp_dt.Minute.ToString("00") + ":" + temp_dt.Second.ToString("00") + "   " + list_middle[reading_index].temp.ToString("0.0"));
 										}
 									}
 									else
@@ -2355,19 +2355,19 @@ namespace datalogger
                             // gives 30 and 45 s gives 0.75. The cast to int drops fractions of a
                             // second.
                             TimeSpan tsdelay1 = new TimeSpan(0, 0, (int)(new_all.th_temp_alarm_allow_time_sec));
-                            string Stralarmtype1 = "";
+                            string alarm_type_str = "";
                             if (new_all.th_temp_alarm_type == "Sin")
                             {
                                 // Trim(':') strips the colon from the PDF strings, so "Cum:"
                                 // becomes "Cum".
-                                Stralarmtype1 = pdf_cn_en_sin[main_form.detail_data_index].Trim(':');
+                                alarm_type_str = pdf_cn_en_sin[main_form.detail_data_index].Trim(':');
                             }
                             else
                             {
-                                Stralarmtype1 = pdf_cn_en_cum[main_form.detail_data_index].Trim(':');
+                                alarm_type_str = pdf_cn_en_cum[main_form.detail_data_index].Trim(':');
                             }
                             cell_all = sheet1_all.GetRow(main_row).GetCell(2); //创建列
-                            cell_all.SetCellValue(tsdelay1.TotalMinutes + excel_cn_en_minute[main_form.detail_data_index] + "(" + Stralarmtype1 + ")"); //设置excel单元格的值
+                            cell_all.SetCellValue(tsdelay1.TotalMinutes + excel_cn_en_minute[main_form.detail_data_index] + "(" + alarm_type_str + ")"); //设置excel单元格的值
 
                             cell_all = sheet1_all.GetRow(main_row).GetCell(3); //创建列
                             cell_all.SetCellValue(new_all.th_temp_alarm_status); //设置excel单元格的值
@@ -2388,17 +2388,17 @@ namespace datalogger
                                 cell_all = sheet1_all.GetRow(main_row).GetCell(1); //创建列
                                 cell_all.SetCellValue(new_all.th_hum_alarm_rang_low.ToString("0.0") + "~" + new_all.th_hum_alarm_rang_high.ToString("0.0")); //设置excel单元格的值
                                 TimeSpan tsdelay1 = new TimeSpan(0, 0, (int)(new_all.th_hum_alarm_allow_time_sec));
-                                string Stralarmtype1 = "";
+                                string alarm_type_str = "";
                                 if (new_all.th_hum_alarm_type == "Sin")
                                 {
-                                    Stralarmtype1 = pdf_cn_en_sin[main_form.detail_data_index].Trim(':');
+                                    alarm_type_str = pdf_cn_en_sin[main_form.detail_data_index].Trim(':');
                                 }
                                 else
                                 {
-                                    Stralarmtype1 = pdf_cn_en_cum[main_form.detail_data_index].Trim(':');
+                                    alarm_type_str = pdf_cn_en_cum[main_form.detail_data_index].Trim(':');
                                 }
                                 cell_all = sheet1_all.GetRow(main_row).GetCell(2); //创建列
-                                cell_all.SetCellValue(tsdelay1.TotalMinutes + excel_cn_en_minute[main_form.detail_data_index] + "(" + Stralarmtype1 + ")"); //设置excel单元格的值
+                                cell_all.SetCellValue(tsdelay1.TotalMinutes + excel_cn_en_minute[main_form.detail_data_index] + "(" + alarm_type_str + ")"); //设置excel单元格的值
                                 cell_all = sheet1_all.GetRow(main_row).GetCell(3); //创建列
                                 cell_all.SetCellValue(new_all.th_hum_alarm_status); //设置excel单元格的值
                             }

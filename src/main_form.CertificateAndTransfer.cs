@@ -124,7 +124,6 @@ namespace datalogger
 			// counts up from the bottom edge and 842 is the top.
 			iTextSharp.text.Rectangle Rec = new iTextSharp.text.Rectangle(0.0f,0.0f,596,842);			
 			Document doc = new Document(Rec);
-		    BaseFont bfComic = BaseFont.CreateFont("Times-Roman", "Cp1252",true);
 		    
 		    string str2 = "";
 		    string str3="";
@@ -136,14 +135,13 @@ namespace datalogger
 		    {
 		        str= System.IO.Directory.GetCurrentDirectory() + "\\Treksense_zhang.png";
 		        str2= System.IO.Directory.GetCurrentDirectory() + "\\treksense_logo.png";
-		        str2= System.IO.Directory.GetCurrentDirectory() + "\\treksense_logo.png";
 		        str3= System.IO.Directory.GetCurrentDirectory() + "\\approver_en.png";
 		    }else  str= System.IO.Directory.GetCurrentDirectory() + "\\zhang.png";
 		    
 		    
 		    
-		    BaseFont bfComic1 = BaseFont.CreateFont("Times-Roman", "Cp1252",  true);
-		    BaseFont bfComic2 = BaseFont.CreateFont("Times-Roman", "Cp1252",  true);
+		    BaseFont bfTimes1 = BaseFont.CreateFont("Times-Roman", "Cp1252",  true);
+		    BaseFont bfTimes2 = BaseFont.CreateFont("Times-Roman", "Cp1252",  true);
 		    
 		    MemoryStream mem_stream = new MemoryStream();
 			PdfWriter pw = PdfWriter.GetInstance(doc, mem_stream);
@@ -174,7 +172,7 @@ namespace datalogger
 
 		    cb.BeginText();
 
-            cb.SetFontAndSize(bfComic2, 18);
+            cb.SetFontAndSize(bfTimes2, 18);
             cb.SetColorFill(iTextSharp.text.BaseColor.Black);
             cb.SetTextMatrix(85.0f, 805);
             // Evvifene shows no company name here because its logo image is placed at 88,800
@@ -183,7 +181,7 @@ namespace datalogger
             else if (radioButton_zallavan.Checked) cb.ShowText("Allelin");
             else if (!radioButton_evvifene.Checked && !radioButton_zx_SSP.Checked && radioButton_ET20.Checked) cb.ShowText("LORROVIK");
 
-            cb.SetFontAndSize(bfComic1, 14);
+            cb.SetFontAndSize(bfTimes1, 14);
             cb.SetColorFill(iTextSharp.text.BaseColor.Black);
             cb.SetTextMatrix(396.0f, 805);
 
@@ -192,11 +190,11 @@ namespace datalogger
             else if (radioButton_evvifene.Checked) cb.ShowText("www.evvifen.example");
 			else if (!radioButton_zx_SSP.Checked && radioButton_ET20.Checked)   cb.ShowText("www.lorrovik.example");
             
-         	cb.SetFontAndSize(bfComic1, 22);
+         	cb.SetFontAndSize(bfTimes1, 22);
 			cb.SetColorFill(new iTextSharp.text.BaseColor(60, 153, 48));
 			cb.SetTextMatrix(91.0f, 771.0f);
 			cb.ShowText("Manufacturer’s Validation Certificate");
-         	cb.SetFontAndSize(bfComic1, 13);
+         	cb.SetFontAndSize(bfTimes1, 13);
          	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(85.0f, 751);
          	cb.ShowText("Certificate No.");
@@ -228,7 +226,7 @@ namespace datalogger
          	cb.ShowText(serialNo);
          	cb.SetTextMatrix(297.0f, 671);
          	cb.ShowText(quantity);
-         	cb.SetFontAndSize(bfComic1, 12);
+         	cb.SetFontAndSize(bfTimes1, 12);
          	cb.SetTextMatrix(85.0f, 643);
          	if (radioButton_brarilor.Checked)	
          	cb.ShowText("Brarilor sagl certifies that the product mentioned hereafter have been thoroughly");
@@ -243,13 +241,13 @@ namespace datalogger
         	cb.SetTextMatrix(85.0f, 626);
         	cb.ShowText("tested,validated and met performance accuracy specifications.");
         	
-        	cb.SetFontAndSize(bfComic2, 19);
+        	cb.SetFontAndSize(bfTimes2, 19);
         	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(85.0f, 601);
         	cb.ShowText("REFERENCE INSTRUMENTS:");
         	
         	
-        	cb.SetFontAndSize(bfComic1, 12);
+        	cb.SetFontAndSize(bfTimes1, 12);
          	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(85.0f, 493);
          	cb.ShowText("We certifies that the instrumentation listed above has been manufactured and tested for");
@@ -265,7 +263,7 @@ namespace datalogger
          	cb.ShowText("according to Multi-Recognition Agreement.");
         
         	
-        	cb.SetFontAndSize(bfComic2, 19);
+        	cb.SetFontAndSize(bfTimes2, 19);
         	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(85.0f, 374);
          	cb.ShowText("Environment Conditions");
@@ -273,7 +271,7 @@ namespace datalogger
          	cb.SetTextMatrix(85.0f, 311);
          	cb.ShowText("Validation Information ");
          	
-         	cb.SetFontAndSize(bfComic1, 15);
+         	cb.SetFontAndSize(bfTimes1, 15);
          	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	
          	cb.SetTextMatrix(85.0f, 351);
@@ -395,7 +393,7 @@ namespace datalogger
          	cb.LineTo(504.0f, 593.0f);
          	cb.Stroke();
          	cb.BeginText();
-         	cb.SetFontAndSize(bfComic1, 12);
+         	cb.SetFontAndSize(bfTimes1, 12);
          	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
          	cb.SetTextMatrix(128.0f, 578);
          	cb.ShowText("Device");
@@ -406,7 +404,7 @@ namespace datalogger
          	cb.SetTextMatrix(445.0f, 578);
          	cb.ShowText("SN");
 
-         	cb.SetFontAndSize(bfComic1, 11);
+         	cb.SetFontAndSize(bfTimes1, 11);
          	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
          	cb.SetTextMatrix(88.0f, 558);
          	cb.ShowText("Thermostatic waterbath");
@@ -440,7 +438,7 @@ namespace datalogger
         	cb.Stroke();
         	cb.BeginText();
 
-        	cb.SetFontAndSize(bfComic2, 19);
+        	cb.SetFontAndSize(bfTimes2, 19);
         	cb.SetColorFill(iTextSharp.text.BaseColor.Black);
         	cb.SetTextMatrix(110.0f, 278);
         	cb.ShowText("Validation Points");
@@ -449,9 +447,9 @@ namespace datalogger
          	cb.SetTextMatrix(402.0f, 278);
          	cb.ShowText("Pass/Fail");
          	
-         	cb.SetFontAndSize(bfComic1, 17);
+         	cb.SetFontAndSize(bfTimes1, 17);
          	cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
-         	cb.SetFontAndSize(bfComic1, 19);
+         	cb.SetFontAndSize(bfTimes1, 19);
          	cb.SetTextMatrix(153.0f, 249);
          	cb.ShowText("+50°C");
          	cb.SetTextMatrix(289.0f, 249);
@@ -568,7 +566,7 @@ namespace datalogger
                     // when the length is an exact multiple of 50; otherwise the remainder packet
                     // below carries it.
                     if ((cmd == 1) && (module_50_len == 0) && ((i + 1) == module_50_cnt)) expand_id = 1;
-                    tl = usb_class.usb_write_cmd(cmd, expand_id, addr_fp, (UInt16)50, str_buf, ref actual_len);
+                    tl = usb_class.usb_write_cmd(cmd, expand_id, addr_fp, 50, str_buf, ref actual_len);
                     // The address moves on only after a full packet; the remainder is the last
                     // send, so no update follows it.
                     addr_fp += 50;
@@ -577,7 +575,7 @@ namespace datalogger
                         /* 将缓冲区读出 */                        
                         if ((cmd == 16) && (expand_id == 0))
                         {
-                            tl = usb_class.usb_read_data(str_fp_back, (UInt32)65, ref actual_len, 15000);
+                            tl = usb_class.usb_read_data(str_fp_back, 65, ref actual_len, 15000);
                         }
                         else if ((expand_id == 22) || (expand_id == 23))
                         {
@@ -585,7 +583,7 @@ namespace datalogger
                         }
                         else
                         {
-                            tl = usb_class.usb_read_data(str_fp_back, (UInt32)65, ref actual_len, 5000);    /* 超时时间*/
+                            tl = usb_class.usb_read_data(str_fp_back, 65, ref actual_len, 5000);    /* 超时时间*/
                         }
                         if (tl == true)                            
                         {
@@ -640,7 +638,7 @@ namespace datalogger
                         /* 将缓冲区读出 */
                         if (cmd == 16 && expand_id == 0)
                         {
-                            tl = usb_class.usb_read_data(str_fp_back, (UInt32)65, ref actual_len, 3000);
+                            tl = usb_class.usb_read_data(str_fp_back, 65, ref actual_len, 3000);
                         }
                         else if (expand_id == 22 || expand_id == 23)
                         {
@@ -648,7 +646,7 @@ namespace datalogger
                         }
                         else
                         {
-                            tl = usb_class.usb_read_data(str_fp_back, (UInt32)65, ref actual_len, 500);    /* 超时? */ 
+                            tl = usb_class.usb_read_data(str_fp_back, 65, ref actual_len, 500);    /* 超时? */ 
                         }
 
                         if (tl == true)

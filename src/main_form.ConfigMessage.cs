@@ -1067,7 +1067,7 @@ namespace datalogger
 
                                                     for (i = 0; i < temp_b.Length; i++)
                                                     {
-                                                        Message_buf[m_word1++] = (byte)temp_b[i];
+                                                        Message_buf[m_word1++] = temp_b[i];
                                                     }
                                                     usb_class.s_hid_config.msg_len = (UInt16)(temp_b.Length);
                                                 }
@@ -1122,7 +1122,7 @@ namespace datalogger
                                                     // and its length goes to msg_csvLen. Without an
                                                     // escape, msg_csvLen stays 0 and Message_buf holds
                                                     // just the single copy.
-                                                    usb_class.s_hid_config.msg_len = (UInt16)m_word1;
+                                                    usb_class.s_hid_config.msg_len = m_word1;
                                                     if (m_flag == 1)
                                                     {
                                                         encode = Encoding.UTF8;
@@ -1140,7 +1140,7 @@ namespace datalogger
 
                                                     for (i = 0; i < temp_b.Length; i++)
                                                     {
-                                                        Message_buf[m_word1++] = (byte)temp_b[i];
+                                                        Message_buf[m_word1++] = temp_b[i];
                                                     }
                                                     usb_class.s_hid_config.msg_len = (UInt16)(temp_b.Length);
                                                 }
@@ -1179,7 +1179,7 @@ namespace datalogger
                                                 Company_buf[0] = (byte)(temp_b.Count());
                                                 for (i = 0; i < Company_buf[0]; i++)
                                                 {
-                                                    Company_buf[m_word1++] = (byte)temp_b[i];
+                                                    Company_buf[m_word1++] = temp_b[i];
 
                                                 }
                                                 
@@ -1188,7 +1188,7 @@ namespace datalogger
                                                 Company_buf[1] = (byte)(temp_b.Count());
                                                 for (i = 0; i < Company_buf[1]; i++)
                                                 {
-                                                    Company_buf[m_word1++] = (byte)temp_b[i];
+                                                    Company_buf[m_word1++] = temp_b[i];
 
                                                 }
                                                 
@@ -1197,7 +1197,7 @@ namespace datalogger
                                                     Company_buf[2] = (byte)(temp_b.Count());
                                                 for (i = 0; i < Company_buf[2]; i++)
                                                 {
-                                                    Company_buf[m_word1++] = (byte)temp_b[i];
+                                                    Company_buf[m_word1++] = temp_b[i];
 
                                                 }
                                              
@@ -1207,7 +1207,7 @@ namespace datalogger
                                        
                                                 for (i = 0; i < Company_buf[3]; i++)
                                                 {
-                                                    Company_buf[m_word1++] = (byte)temp_b[i];
+                                                    Company_buf[m_word1++] = temp_b[i];
 
                                                 }
                                                 // company_len counts only the string bytes that

@@ -97,8 +97,8 @@ namespace datalogger
             }
             else
             {
-                label_start_type.Font = new System.Drawing.Font(label_start_type.Font.Name, (float)9);
-                label_start_mode.Font = new System.Drawing.Font(label_start_mode.Font.Name, (float)9);
+                label_start_type.Font = new System.Drawing.Font(label_start_type.Font.Name, 9);
+                label_start_mode.Font = new System.Drawing.Font(label_start_mode.Font.Name, 9);
             }
             this.Text = version_str + " " + HW_device_type_en_str;
 

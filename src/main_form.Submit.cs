@@ -31,10 +31,10 @@ namespace datalogger
             e.Handled = true;
 
             //数字和退格 
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)'.')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == '.')
             {
                 //判断字符是否为. 
-                if (e.KeyChar == (char)'.')
+                if (e.KeyChar == '.')
                 {
                     //如果文本框中已经含有. 则这次输入的无效 
                     if (comboBox_alarm_low_hum.Text.IndexOf(".") == -1 && comboBox_alarm_low_hum.SelectionStart > 0)
@@ -153,7 +153,7 @@ namespace datalogger
         {
             // Backspace is always let through, even at the byte limit, so a full message can still
             // be shortened.
-            if ((char)e.KeyChar == (char)8)
+            if (e.KeyChar == (char)8)
             {
                 e.Handled = false;
                 return;

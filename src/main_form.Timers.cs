@@ -14,7 +14,7 @@ namespace datalogger
         /// </summary>
         void timer_check_Tick(object sender, EventArgs e)
         {
-            int iiiiiiiiiii;
+            int temp_int;
 
 
             UInt32 points, interval_sec;                                //采样时长，采样间(秒)
@@ -524,17 +524,17 @@ namespace datalogger
                     }
 
 
-                    // iiiiiiiiiii is set to 1 when the alarm value is empty, so the box turns
+                    // temp_int is set to 1 when the alarm value is empty, so the box turns
                     // white only when it has text. Alarms 2 to 4 repeat this pattern.
-                    iiiiiiiiiii = 0;
+                    temp_int = 0;
                     if (comboBox_alarm_temp1.Text == "")
                     {
                         comboBox_alarm_temp1.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         onlyone_flag = true;
-                        iiiiiiiiiii = 1;
+                        temp_int = 1;
                     }
-                    if (iiiiiiiiiii == 0)
+                    if (temp_int == 0)
                     {
                         comboBox_alarm_temp1.BackColor = Color.White;
                     }
@@ -561,15 +561,15 @@ namespace datalogger
                         comboBox_alarm_delay2.Select(comboBox_alarm_delay2.Text.Length, 0);
                     }
 
-                    iiiiiiiiiii = 0;
+                    temp_int = 0;
                     if (comboBox_alarm_temp2.Text == "")
                     {
                         comboBox_alarm_temp2.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         onlyone_flag = true;
-                        iiiiiiiiiii = 1;
+                        temp_int = 1;
                     }
-                    if (iiiiiiiiiii == 0)
+                    if (temp_int == 0)
                     {
                         comboBox_alarm_temp2.BackColor = Color.White;
                     }
@@ -595,15 +595,15 @@ namespace datalogger
                         comboBox_alarm_delay3.Select(comboBox_alarm_delay3.Text.Length, 0);
                     }
 
-                    iiiiiiiiiii = 0;
+                    temp_int = 0;
                     if (comboBox_alarm_temp3.Text == "")
                     {
                         comboBox_alarm_temp3.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         onlyone_flag = true;
-                        iiiiiiiiiii = 1;
+                        temp_int = 1;
                     }
-                    if (iiiiiiiiiii == 0)
+                    if (temp_int == 0)
                     {
                         comboBox_alarm_temp3.BackColor = Color.White;
                     }
@@ -629,15 +629,15 @@ namespace datalogger
                         comboBox_alarm_delay4.Select(comboBox_alarm_delay4.Text.Length, 0);
                     }
 
-                    iiiiiiiiiii = 0;
+                    temp_int = 0;
                     if (comboBox_alarm_temp4.Text == "")
                     {
                         comboBox_alarm_temp4.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         onlyone_flag = true;
-                        iiiiiiiiiii = 1;
+                        temp_int = 1;
                     }
-                    if (iiiiiiiiiii == 0)
+                    if (temp_int == 0)
                     {
                         comboBox_alarm_temp4.BackColor = Color.White;
                     }
@@ -733,9 +733,9 @@ namespace datalogger
 
                 //***************************************信息****************************************************//
 
-                iiiiiiiiiii = textBox_message.GetLineFromCharIndex(textBox_message.Text.Length) + 1;//获取总行数
+                temp_int = textBox_message.GetLineFromCharIndex(textBox_message.Text.Length) + 1;//获取总行数
 
-                if (iiiiiiiiiii > 4)
+                if (temp_int > 4)
                 {
                     textBox_message.BackColor = Color.Red;
                     notice_set(Color.Red, waring_message_line_more_then_4_str[worldwide_index]);
@@ -1123,13 +1123,12 @@ namespace datalogger
         /// </summary>
         private void radioButton_temp_Click(object sender, EventArgs e)
         {
-            int i;
             if (usb_class.HidHandle == 0)
             {
                 return;
             }
             //更新温度状态
-            i = hardware_check();
+            hardware_check();
 
         }
 
@@ -1139,13 +1138,12 @@ namespace datalogger
         /// </summary>
         private void radioButton_hum_Click(object sender, EventArgs e)
         {
-            int i;
             if (usb_class.HidHandle == 0)
             {
                 return;
             }
             //更新湿度状态
-            i = hardware_check();
+            hardware_check();
         }
 
     }

@@ -85,16 +85,13 @@ namespace datalogger
         private void button_toDfu_Click(object sender, EventArgs e)
         {
             byte[] data_buffer = new byte[65];
-            byte cmd = 0;
-            write_data_to_device((byte)0x20, data_buffer, 50, 0, cmd);
+            write_data_to_device(0x20, data_buffer, 50, 0, 0);
         }
 
         private void button_reset_Click(object sender, EventArgs e)
         {
             byte[] data_buffer = new byte[65];
-            byte cmd = 0;
-            cmd = 0x01;
-            write_data_to_device((byte)0x10, data_buffer, 50, 0, cmd);
+            write_data_to_device(0x10, data_buffer, 50, 0, 0x01);
         }
         /// <summary>
         /// get_device_config returns 0 on a failed read and 2 when the device holds no
@@ -742,22 +739,18 @@ namespace datalogger
         /// </summary>
         private void button_allreport_Click(object sender, EventArgs e)
         {
-            byte cmd = 0;
             byte[] data_buffer = new byte[65];
             if (usb_class.HidHandle == 0)
                 return;
-            cmd = 0x16;
-            write_data_to_device((byte)0x10, data_buffer, 50, 0, cmd);
+            write_data_to_device(0x10, data_buffer, 50, 0, 0x16);
         }
 
         private void button_firstToAll_Click(object sender, EventArgs e)
         {
-            byte cmd = 0;
             byte[] data_buffer = new byte[65];
             if (usb_class.HidHandle == 0)
                 return;
-            cmd = 0x17;
-            write_data_to_device((byte)0x10, data_buffer, 50, 0, cmd);
+            write_data_to_device(0x10, data_buffer, 50, 0, 0x17);
         }
 
         private void checkBox_oneSec_CheckedChanged(object sender, EventArgs e)
