@@ -42,7 +42,7 @@ namespace datalogger
             {
                 return 1;
             }
-            Dispost();
+            Dispose();
             device = HidDevices.Enumerate(VendorId, ProductId).FirstOrDefault();
             if (device == null)
             {
@@ -53,7 +53,7 @@ namespace datalogger
             return 1;
         }
 
-        public void Dispost()
+        public void Dispose()
         {
             if (device != null)
             {

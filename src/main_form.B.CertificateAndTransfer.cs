@@ -15,7 +15,7 @@ namespace datalogger
         /// coc.pdf in the current working directory. Returns 1 on success. Returns 0 after showing
         /// a message when input checks fail, a required image is missing, or the file is too large.
         /// </summary>
-        public int zhegnshu_pdf()//将验证数据保存到PDF文件
+        public int zhengshu_pdf()//将验证数据保存到PDF文件
         {
             // The barcode must have at least 9 characters, because Substring(2, 7) takes
             // characters 3 to 9. This call is outside the try block, so a shorter barcode throws

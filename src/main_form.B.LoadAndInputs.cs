@@ -253,7 +253,7 @@ namespace datalogger
 
             {
                 // The USB connection is opened at load and released in main_form_FormClosed
-                // through usb_class.Dispost. The hardware timer is enabled only after the connect
+                // through usb_class.Dispose. The hardware timer is enabled only after the connect
                 // call.
                 usb_class.usb_connect();
             }
@@ -307,7 +307,7 @@ namespace datalogger
 
         private void main_form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            usb_class.Dispost();
+            usb_class.Dispose();
         }
 
         private void radioButton_c_CheckedChanged(object sender, EventArgs e)

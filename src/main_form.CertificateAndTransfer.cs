@@ -18,7 +18,7 @@ namespace datalogger
 {
 	public partial class main_form : Form
 	{
-		public int zhegnshu_pdf()
+		public int zhengshu_pdf()
 		{
 		    serialNo = textBox_barcode.Text;
 		

@@ -1421,14 +1421,14 @@ namespace datalogger
                                                         s_all.str += "SupportLight But Disable,";
                                                     }
                                                 }
-                                                // zs_bytes is reset before zhegnshu_pdf runs. A
+                                                // zs_bytes is reset before zhengshu_pdf runs. A
                                                 // return of 0 from that call aborts the whole
                                                 // configuration.
                                                 usb_class.s_hid_config.zs_bytes = 0;
                                                 if (checkBox_zhengShu_write.Checked)
                                                 {
 
-                                                    if (zhegnshu_pdf() == 0)
+                                                    if (zhengshu_pdf() == 0)
                                                     {
                                                         MessageBox.Show("证书文件创建失败!!");
                                                         return 0;
