@@ -448,7 +448,7 @@ namespace datalogger
                     // failure.
                     sr_all.Dispose();
                 }
-                catch (Exception ex_1)
+                catch (Exception)
                 {
                     // Any parse or I/O error on any line lands here, so a single bad row rejects
                     // the whole file.
@@ -533,9 +533,7 @@ namespace datalogger
 
 
         private string str_csv_file_all;
-        StreamWriter sw_all;
         StreamReader sr_all;
-        FileStream fs_all;
         public int interval_hum_graph = 10;
         /// <summary>
         /// Holds the PNG written by creat_graph. save_button_Click copies it into the workbook's

@@ -46,7 +46,7 @@ namespace datalogger
                 {
                     comboBox_time_zone.Text = FormatUtcOffset(offset);
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
                     comboBox_time_zone.Text = "UTC";
                 }
@@ -202,7 +202,7 @@ namespace datalogger
                     set_worldwide("en");
                 }
             }
-            catch (Exception e1) { }
+            catch (Exception) { }
 
             pictureBox_full_power.Visible = false;
             pictureBox_middle_power.Visible = false;
@@ -270,7 +270,7 @@ namespace datalogger
                         checkBox_dst.Visible = true;
                     }
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
                     comboBox_time_zone.SelectedIndex = 0;
                 }
@@ -315,7 +315,7 @@ namespace datalogger
         private void main_form_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The USB class is released when the form closes.
-            usb_class.Dispost();
+            usb_class.Dispose();
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace datalogger
                     comboBox_alarm_temp3.Text = comboBox_alarm_temp3_Value;
                     comboBox_alarm_temp4.Text = comboBox_alarm_temp4_Value;
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
                     comboBox_alarm_temp3.Text = "30.0";
                     comboBox_alarm_temp4.Text = "70.0";
@@ -574,7 +574,7 @@ namespace datalogger
                     comboBox_alarm_temp3.Text = comboBox_alarm_temp3_Value;
                     comboBox_alarm_temp4.Text = comboBox_alarm_temp4_Value;
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
                     comboBox_alarm_temp3.Text = "30.0";
                     comboBox_alarm_temp4.Text = "70.0";
@@ -680,7 +680,7 @@ namespace datalogger
             {
                 comboBox_start_mode_temp_l.Text = Convert.ToDouble(comboBox_start_mode_temp_l.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }
@@ -710,7 +710,7 @@ namespace datalogger
             {
                 comboBox_start_mode_temp_h.Text = Convert.ToDouble(comboBox_start_mode_temp_h.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }
@@ -835,7 +835,7 @@ namespace datalogger
                 // is.
                 comboBox_alarm_high.Text = Convert.ToDouble(comboBox_alarm_high.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }
@@ -866,7 +866,7 @@ namespace datalogger
             {
                 comboBox_alarm_temp1.Text = Convert.ToDouble(comboBox_alarm_temp1.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }
@@ -897,7 +897,7 @@ namespace datalogger
             {
                 comboBox_alarm_temp2.Text = Convert.ToDouble(comboBox_alarm_temp2.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }
@@ -928,7 +928,7 @@ namespace datalogger
             {
                 comboBox_alarm_temp3.Text = Convert.ToDouble(comboBox_alarm_temp3.Text).ToString("0.0");
             }
-            catch (Exception e1)
+            catch (Exception)
             {
             }
         }

@@ -20,7 +20,7 @@ namespace datalogger
                 // as typed.
                 this.comboBox_alarm_high_hum.Text = Convert.ToDouble(comboBox_alarm_high_hum.Text).ToString("0.0");
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
 
@@ -53,7 +53,7 @@ namespace datalogger
             {
                 this.comboBox_alarm_low_hum.Text = Convert.ToDouble(comboBox_alarm_low_hum.Text).ToString("0.0");
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
 
