@@ -883,11 +883,11 @@ namespace datalogger
                     {                        
                         label_utcx.Text = (DateTime.UtcNow).ToString();
                         
-                        string factory_date_str = "20" + usb_class.s_hid_read.factory_year.ToString("00") +
+                        string tmpss = "20" + usb_class.s_hid_read.factory_year.ToString("00") +
                                        usb_class.s_hid_read.factory_month.ToString("00") +
                                        usb_class.s_hid_read.factory_day.ToString("00");
                         String format = "yyyyMMdd";
-                        DateTime result = DateTime.ParseExact(factory_date_str, format, provider);
+                        DateTime result = DateTime.ParseExact(tmpss, format, provider);
      
                         // Ticks are 10,000,000 per second. Both values are cut to whole minutes in
                         // seconds, and dividing by 60*60*24 later gives whole days.
